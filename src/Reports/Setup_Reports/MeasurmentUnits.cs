@@ -1,0 +1,10 @@
+namespace GLSetup.Reports.Setup_Reports
+{
+    /// <summary>
+    /// This class has no members.
+    /// </summary>
+    class MeasurmentUnits
+    {
+    }
+
+}
