@@ -31,3 +31,29 @@ CREATE TABLE IF NOT EXISTS GL_PREFDETAIL (PD_CO_CODE TEXT, PD_SITE_CODE TEXT, PD
 CREATE TABLE IF NOT EXISTS GL_CITY (CT_CO_CODE TEXT, CT_SITE_CODE TEXT, CT_CODE TEXT, CT_NAME TEXT, PRIMARY KEY (CT_CO_CODE, CT_CODE));
 CREATE TABLE IF NOT EXISTS GL_VCHRTYPE (VT_CO_CODE TEXT, VT_SITE_CODE TEXT, VT_CODE TEXT, VT_TITLE TEXT, PRIMARY KEY (VT_CO_CODE, VT_CODE));
 CREATE TABLE IF NOT EXISTS GL_COA (COA_CO_CODE TEXT, COA_CODE TEXT, COA_TITLE TEXT, PRIMARY KEY (COA_CO_CODE, COA_CODE));
+
+-- General-ledger setup lists (issue 3)
+
+-- Currencies, rate types and voucher types (issue 4)
+
+-- Chart of accounts, secondary chart, relations and protected accounts (issue 5)
+
+-- Cost centres and analysis codes (issue 6)
+
+-- The ledger: vouchers (issue 7)
+
+-- Users, groups and access rights (issue 8)
+
+-- Cheque payments (issue 9)
+
+-- Bills, receipts, knock-off and bank reconciliation (issue 10)
+
+-- Budgets and period processes (issue 11)
+
+-- Payables setup (issue 13)
+
+-- Payables transactions (issue 14)
+
+-- Payables reports (issue 15)
+
+-- Receivables (issue 16)
