@@ -1,7 +1,6 @@
 using Microsoft.VisualBasic;
 using System.Data.SqlClient;
 using Microsoft.VisualBasic.CompilerServices;
-using System.Windows.Forms;
 using syveVia_Core;
 
 using global::syveVia_Core.GL;
