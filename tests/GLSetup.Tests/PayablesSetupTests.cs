@@ -30,11 +30,11 @@ namespace GLSetup.Tests
             SqlHelper.Execute("INSERT INTO GL_CITY (CT_CO_CODE, CT_CODE, CT_NAME) VALUES ('01', 'KHI', 'Karachi')");
             SqlHelper.Execute("INSERT INTO AP_NATURE (NT_CO_CODE, NT_CODE, NT_TITLE) VALUES ('01', 'T', 'Trade')");
             SqlHelper.Execute("INSERT INTO AP_SUPPTYPE (STY_CO_CODE, STY_CODE, STY_TITLE) VALUES ('01', 'L', 'Local'), ('02', 'X', 'Other')");
-            SqlHelper.Execute("INSERT INTO GL_WHTAX (WT_CO_CODE, WT_CODE, WT_TITLE) VALUES ('01', '153', 'Supplies')");
+            SqlHelper.Execute("INSERT INTO GL_WHTAX (WT_CO_CODE, WT_CODE, WT_DESC) VALUES ('01', '153', 'Supplies')");
             Assert.Equal("Karachi", Rows(bl.Fetch_City()).Rows[0]["CT_NAME"]);
             Assert.Equal("Trade", Rows(bl.Fetch_Supplier_Nature()).Rows[0]["NT_TITLE"]);
             Assert.Single(Rows(bl.Fetch_Supplier_Type()).Rows);
-            Assert.Equal("Supplies", Rows(bl.Fetch_With_Holding_tax()).Rows[0]["WT_TITLE"]);
+            Assert.Equal("Supplies", Rows(bl.Fetch_With_Holding_tax()).Rows[0]["WT_DESC"]);
         }
 
         [Fact]
