@@ -98,28 +98,27 @@ namespace GLSetup
                 {
                     // FilterCode is matched as given, with no ToLower, while the column is lowered
                     // before the compare.
-                    if ((FilterCode != "") && (FilterDesc != "" && FilterDesc != null))
+                    if (!string.IsNullOrEmpty(FilterCode) && !string.IsNullOrEmpty(FilterDesc))
                     {
 
                         // ToList loads every matching row before Take and Skip run, so the paging
                         // happens in memory.
                         var LINQSqLQuery = ctx.GL_FC_RATE_TYPE.Where(useGL => useGL.FCT_CODE.ToLower().Contains(FilterCode) || useGL.FCT_DESC.ToLower().Contains(FilterDesc.ToLower())).OrderBy(x => x.FCT_CODE).ToList().Take(AvailableRecords).Skip(PageIndex);
-                        // This count combines the two filters with AND, but the list above
-                        // combines them with OR, so the total can differ from the rows shown.
-                        intReocrdCount = ctx.GL_FC_RATE_TYPE.Where(usek => usek.FCT_CODE.Contains(FilterCode) && usek.FCT_DESC.Contains(FilterDesc.ToLower())).Count();
+                        // Each branch counts the rows its own filter selects.
+                        intReocrdCount = ctx.GL_FC_RATE_TYPE.Where(usek => usek.FCT_CODE.ToLower().Contains(FilterCode) || usek.FCT_DESC.ToLower().Contains(FilterDesc.ToLower())).Count();
                         ds.Tables.Add(Utilities.LinqToDataTable(LINQSqLQuery, "GL_FC_RATE_TYPE"));
                     }
                     else if ((FilterCode == "" || FilterCode == null) && (FilterDesc != "" || FilterDesc != null))
                     {
                         var LINQSqLQuery = ctx.GL_FC_RATE_TYPE.Where(useGL => useGL.FCT_DESC.ToLower().Contains(FilterDesc.ToLower())).OrderBy(x => x.FCT_CODE).ToList().Take(AvailableRecords).Skip(PageIndex);
-                        intReocrdCount = ctx.GL_FC_RATE_TYPE.Where(usek => usek.FCT_CODE.Contains(FilterCode) && usek.FCT_DESC.Contains(FilterDesc.ToLower())).Count();
+                        intReocrdCount = ctx.GL_FC_RATE_TYPE.Where(usek => usek.FCT_DESC.ToLower().Contains(FilterDesc.ToLower())).Count();
                         ds.Tables.Add(Utilities.LinqToDataTable(LINQSqLQuery, "GL_FC_RATE_TYPE"));
                     }
 
                     else if ((FilterCode != "" && FilterCode != null) && (FilterDesc == "" || FilterDesc == null))
                     {
                         var LINQSqLQuery = ctx.GL_FC_RATE_TYPE.Where(useGL => useGL.FCT_CODE.Contains(FilterCode)).OrderBy(x => x.FCT_CODE).ToList().Take(AvailableRecords).Skip(PageIndex);
-                        intReocrdCount = ctx.GL_FC_RATE_TYPE.Where(usek => usek.FCT_CODE.Contains(FilterCode) && usek.FCT_DESC.Contains(FilterDesc.ToLower())).Count();
+                        intReocrdCount = ctx.GL_FC_RATE_TYPE.Where(usek => usek.FCT_CODE.Contains(FilterCode)).Count();
                         ds.Tables.Add(Utilities.LinqToDataTable(LINQSqLQuery, "GL_FC_RATE_TYPE"));
                     }
 

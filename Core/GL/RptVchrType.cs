@@ -1,0 +1,9 @@
+namespace iSherp_Core.GL
+{
+    public interface RptIBLVchrType { }
+
+    public interface RptIDBVchrType
+    {
+        IEnvelope rptGetAll(string User);
+    }
+}
