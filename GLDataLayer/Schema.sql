@@ -113,6 +113,8 @@ CREATE TABLE IF NOT EXISTS GL_DELVCHRDETAIL (VD_CO_CODE TEXT, VD_SITE_CODE TEXT,
 -- Bills, receipts, knock-off and bank reconciliation (issue 10)
 
 -- Budgets and period processes (issue 11)
+-- Locked dates: no voucher of application CD_APP_CODE ('GL', 'AP', 'AR') may be dated CD_DATE.
+CREATE TABLE IF NOT EXISTS GL_CLOSEDDATE (CD_CO_CODE TEXT, CD_DATE DATE, CD_APP_CODE TEXT, PRIMARY KEY (CD_CO_CODE, CD_DATE, CD_APP_CODE));
 
 -- Payables setup (issue 13)
 -- AP_SUPPLIER: a tree of categories and accounts for each supplier type (SUP_TYPE, an AP_SUPPTYPE code).
