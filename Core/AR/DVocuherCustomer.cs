@@ -1,0 +1,37 @@
+namespace syveVia_Core.AR
+{
+    public interface IBLDVocuherCustomer { }
+
+    public interface IDBDVocuherCustomer
+    {
+        int Update(IEnvelope _envelope);
+        int Create_vchrtrack(IEnvelope _envelope);
+        IEnvelope SelectAll(IEnvelope _envelope);
+        IEnvelope GetVocuherForVerification();
+        IEnvelope GET_TYPE();
+        int Create(IEnvelope _envelope);
+        int Delete(IEnvelope _envelope);
+        IEnvelope GET_DOC();
+        IEnvelope SelectAll_Listing(string doctype, string dnmtype);
+        string Gen_no_Validation_C(string is_InitialOnPer, string dnm_no);
+        string Gen_no_Validation_D(string is_InitialOnPer, string dnm_no);
+        string Gen_no_C(string doc_type, string PREFIX, string is_InitialOnPer, int maskinglength);
+        string Gen_no_D(string doc_type, string PREFIX, string is_InitialOnPer, int maskinglength);
+        int Create_details(IEnvelope _envelope);
+        int UpdateVchrDetail(IEnvelope _envelope);
+        IEnvelope GetGridPopulationResult(int PageIndex, int PageSize, string Code, string Title, string doctype, string DNM_TYPE);
+        IEnvelope GET_DOC_MST(string doctype, string code, string customer, int DS_DOC_NO);
+        IEnvelope GET_DOC_DTL(string code, string customer);
+        int Delete_MST(IEnvelope _envelope);
+        IEnvelope SelectAll_Listing_CR(string doctype);
+    }
+}
+
+namespace syveVia_Core.GL.Processes
+{
+    /// <summary>
+    /// DVocuherCustomerBL.cs imports this namespace, where the period processes put their contracts;
+    /// this keeps it in the build without them. It can go once they are in.
+    /// </summary>
+    static class ArImport { }
+}
