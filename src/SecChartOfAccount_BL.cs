@@ -78,7 +78,7 @@ namespace GLSetup
         /// </summary>
         public int[] GetCOALevelsWidth()
         {
-            iSherp_Core.GL.IDBChartOfAccount _dal = new ChartOfAccount();
+            iSherp_Core.GL.IDBChartOfAccount _dal = new GLDataLayer.ChartOfAccount();
             int MaxLevelWidth = _dal.GetMaxLevelWidth();
             int[] COAlevelWidthArray = new int[21];
             // Each level makes its own data-layer round trip, so a chart with n levels costs n+1
@@ -96,7 +96,7 @@ namespace GLSetup
         /// </summary>
         public int GetCurrentLevelWidth(int Level)
         {
-            iSherp_Core.GL.IDBChartOfAccount _dal = new ChartOfAccount();
+            iSherp_Core.GL.IDBChartOfAccount _dal = new GLDataLayer.ChartOfAccount();
             return _dal.GetCurrentLevelWidthGroup(Level);
         }
 
@@ -110,7 +110,7 @@ namespace GLSetup
             string returnResult = "";
             string SplitChar = "-";
             string Placeholder = "9";
-            iSherp_Core.GL.IDBChartOfAccount _dal = new ChartOfAccount();
+            iSherp_Core.GL.IDBChartOfAccount _dal = new GLDataLayer.ChartOfAccount();
             // The level count is read again here rather than taken from the array. Levelwidth must
             // therefore have at least _len + 1 entries and be indexed from 1, as GetCOALevelsWidth
             // produces.
@@ -139,13 +139,13 @@ namespace GLSetup
         /// </summary>
         public iSherp_Core.IEnvelope GetCostOfCntr()
         {
-            iSherp_Core.GL.IDBChartOfAccount _dal = new ChartOfAccount();
+            iSherp_Core.GL.IDBChartOfAccount _dal = new GLDataLayer.ChartOfAccount();
             return _dal.GetCostOfCntr();
         }
 
         public iSherp_Core.IEnvelope GetCurrate()
         {
-            iSherp_Core.GL.IDBChartOfAccount _dal = new ChartOfAccount();
+            iSherp_Core.GL.IDBChartOfAccount _dal = new GLDataLayer.ChartOfAccount();
             return _dal.GetCurrRate();
         }
 
@@ -154,7 +154,7 @@ namespace GLSetup
         /// </summary>
         public iSherp_Core.IEnvelope GetDataByCode(string Code)
         {
-            iSherp_Core.GL.IDBChartOfAccount _dal = new ChartOfAccount();
+            iSherp_Core.GL.IDBChartOfAccount _dal = new GLDataLayer.ChartOfAccount();
             return _dal.GetDataByCode(Code);
         }
 
