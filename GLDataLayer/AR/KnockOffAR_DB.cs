@@ -120,7 +120,7 @@ namespace GLDataLayer.AR
 
         static int SetOff(decimal change, string co, string site, string year, int per, string no, int seq, string type)
         {
-            return SqlHelper.Execute("UPDATE GL_VCHRDETAIL SET VD_SETOFF_AMT = VD_SETOFF_AMT + @0 WHERE VD_CO_CODE = @1 AND VD_SITE_CODE = @2 AND VD_YEAR = @3 "
+            return SqlHelper.Execute("UPDATE GL_VCHRDETAIL SET VD_SETOFF_AMT = IFNULL(VD_SETOFF_AMT, 0) + @0 WHERE VD_CO_CODE = @1 AND VD_SITE_CODE = @2 AND VD_YEAR = @3 "
                 + "AND VD_PER = @4 AND VD_NO = @5 AND VD_SEQ = @6 AND VD_VCHR_TYPE = @7", change, co, site, year, per, no, seq, type);
         }
     }

@@ -14,7 +14,7 @@ namespace GLDataLayer.AR
         /// voucher's date and the party; VD_OPEN is what a line leaves open after its set-off (debit positive).
         /// </summary>
         public const string Lines = "(SELECT GL_VCHRDETAIL.*, VM_DT, VM_DESC, CS_CODE, CS_TITLE, CS_TYPE, "
-            + "VD_DEBIT - VD_CREDIT - CASE WHEN VD_DEBIT > 0 THEN VD_SETOFF_AMT ELSE -VD_SETOFF_AMT END AS VD_OPEN FROM GL_VCHRDETAIL "
+            + "VD_DEBIT - VD_CREDIT - CASE WHEN VD_DEBIT > 0 THEN 1 ELSE -1 END * IFNULL(VD_SETOFF_AMT, 0) AS VD_OPEN FROM GL_VCHRDETAIL "
             + "JOIN GL_VCHRMASTER ON VM_CO_CODE = VD_CO_CODE AND VM_SITE_CODE = VD_SITE_CODE AND VM_VCHR_TYPE = VD_VCHR_TYPE AND VM_YEAR = VD_YEAR "
             + "AND VM_PER = VD_PER AND VM_NO = VD_NO JOIN GL_CUSTSUPP ON CS_CO_CODE = VD_CO_CODE AND CS_ACC_CODE = VD_ACC_CODE "
             + "WHERE VM_DELETED = '0' AND VM_PST_TAG = '1')";
