@@ -319,7 +319,7 @@ namespace GLSetup
                 if (!string.IsNullOrEmpty(FilterCode) || !string.IsNullOrEmpty(FilterDesc))
                 {
                     #region FilterCode!="" && FilterName!=""
-                    if (FilterCode != "" && FilterDesc != "")
+                    if (!string.IsNullOrEmpty(FilterCode) && !string.IsNullOrEmpty(FilterDesc))
                     {
                         // Ordering by VM_NO happens in the database, before ToList, so page
                         // boundaries stay stable between calls. Because ToList runs before Take
