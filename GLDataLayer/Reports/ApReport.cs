@@ -21,7 +21,7 @@ namespace GLDataLayer.Reports
         /// <summary>A cheque's rows (prefix p) joined to its GL_CHEQUE row.</summary>
         static string Cheque(string p)
         {
-            return Same("CHQ_", p, "CO_CODE", "YEAR", "BANK_CODE", "VCHR_TYPE") + " AND CHQ_NO = " + p + "CHQ_NO";
+            return Same("CHQ_", p, "CO_CODE", "YEAR", "BANK_CODE", "VCHR_TYPE", "NO");
         }
 
         static readonly string Voucher = Same("VM_", "VD_", "CO_CODE", "SITE_CODE", "VCHR_TYPE", "YEAR", "PER", "NO");

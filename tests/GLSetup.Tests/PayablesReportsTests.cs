@@ -50,9 +50,9 @@ namespace GLSetup.Tests
             SqlHelper.Execute("INSERT INTO GL_CHEQUE (CHQ_CO_CODE, CHQ_YEAR, CHQ_BANK_CODE, CHQ_VCHR_TYPE, CHQ_NO, CHQ_DT, CHQ_ACC_CODE, CHQ_AMOUNT, "
                 + "CHQ_STATUS) VALUES ('01', '2026', 'B1', 'CP', 1, @0, 'S1', 900, 'I'), ('01', '2026', 'B1', 'CP', 2, @0, 'S1', 500, 'C')",
                 new DateTime(2026, 1, 10));
-            SqlHelper.Execute("INSERT INTO GL_CHQWHT (CQW_CO_CODE, CQW_YEAR, CQW_BANK_CODE, CQW_VCHR_TYPE, CQW_CHQ_NO, CQW_WHT_CODE, CQW_SUPP_CODE, "
+            SqlHelper.Execute("INSERT INTO GL_CHQWHT (CQW_CO_CODE, CQW_YEAR, CQW_BANK_CODE, CQW_VCHR_TYPE, CQW_NO, CQW_WHT_CODE, CQW_SUPP_CODE, "
                 + "CQW_TAXABLE_AMT, CQW_AMOUNT) VALUES ('01', '2026', 'B1', 'CP', 1, '153', 'S1', 1000, 60)");
-            SqlHelper.Execute("INSERT INTO GL_CHQSTSP (CQS_CO_CODE, CQS_YEAR, CQS_BANK_CODE, CQS_VCHR_TYPE, CQS_CHQ_NO, CQS_SEQ, CQS_AMOUNT) "
+            SqlHelper.Execute("INSERT INTO GL_CHQSTSP (CQS_CO_CODE, CQS_YEAR, CQS_BANK_CODE, CQS_VCHR_TYPE, CQS_NO, CQS_SEQ, CQS_AMOUNT) "
                 + "VALUES ('01', '2026', 'B1', 'CP', 1, 1, 40)");
         }
 
@@ -156,7 +156,7 @@ namespace GLSetup.Tests
             Assert.Single(Rows(bl.GetGridBind("P1", "153", "0", "0", new DateTime(2026, 1, 1))).Rows);
             Assert.Empty(Rows(bl.GetGridBind("P1", "153", "0", "0", Feb1)).Rows);
             Assert.Equal(1, bl.SavePayMst(Env("TCH_CO_CODE,TCH_CODE,TCH_TITLE,TCH_AMOUNT", "01", "C1", "January", 60)));
-            Assert.Equal(1, bl.SavePayDtl(Env("TCD_CO_CODE,TCD_TCH_CODE,TCD_YEAR,TCD_BANK_CODE,TCD_VCHR_TYPE,TCD_CHQ_NO,TCD_WHT_CODE,TCD_AMOUNT",
+            Assert.Equal(1, bl.SavePayDtl(Env("TCD_CO_CODE,TCD_TCH_CODE,TCD_YEAR,TCD_BANK_CODE,TCD_VCHR_TYPE,TCD_NO,TCD_WHT_CODE,TCD_AMOUNT",
                 "01", "C1", "2026", "B1", "CP", 1, "153", 60)));
             Assert.Equal(1, bl.SaveBank(Env("TCB_CO_CODE,TCB_TCH_CODE,TCB_BANK_CODE,TCB_DT", "01", "C1", "B1", Feb1)));
             Assert.Empty(Rows(bl.GetGridBind("P1", "153", "1", "0", Feb1)).Rows);

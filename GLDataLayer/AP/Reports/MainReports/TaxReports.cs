@@ -26,7 +26,7 @@ namespace GLDataLayer.AP.Reports.MainReports
     {
         public IEnvelope GetSalesTaxAnnextureA(string SearchExp, object[] ledObjList)
         {
-            return Search("GL_CHQSTSP", Stsp, SearchExp, ledObjList, "CHQ_DT, CQS_CHQ_NO, CQS_SEQ");
+            return Search("GL_CHQSTSP", Stsp, SearchExp, ledObjList, "CHQ_DT, CQS_NO, CQS_SEQ");
         }
     }
 
@@ -42,7 +42,7 @@ namespace GLDataLayer.AP.Reports.MainReports
     {
         public IEnvelope SalesTaxWHT(string SearchExp, object[] ledObjList)
         {
-            return Search("GL_CHQSTSP", Stsp, SearchExp, ledObjList, "CQS_BANK_CODE, CQS_CHQ_NO, CQS_SEQ");
+            return Search("GL_CHQSTSP", Stsp, SearchExp, ledObjList, "CQS_BANK_CODE, CQS_NO, CQS_SEQ");
         }
     }
 
@@ -55,7 +55,7 @@ namespace GLDataLayer.AP.Reports.MainReports
         static readonly string Challans = "(SELECT * FROM AP_TAXCHALLAN LEFT JOIN AP_TAXCHALLANBANK ON TCB_CO_CODE = TCH_CO_CODE AND TCB_TCH_CODE = TCH_CODE "
             + "LEFT JOIN GL_BANK ON BK_CO_CODE = TCB_CO_CODE AND BK_CODE = TCB_BANK_CODE WHERE TCH_CO_CODE = @0)";
 
-        static readonly string Paid = Same("TCD_", "CQW_", "CO_CODE", "YEAR", "BANK_CODE", "VCHR_TYPE", "CHQ_NO", "WHT_CODE");
+        static readonly string Paid = Same("TCD_", "CQW_", "CO_CODE", "YEAR", "BANK_CODE", "VCHR_TYPE", "NO", "WHT_CODE");
 
         /// <summary>The challans that the search picks, each line with the deduction it pays.</summary>
         public IEnvelope RptSEfrmt1(string SearchExpression, object[] objList)
