@@ -17,7 +17,7 @@ namespace GLSetup
         /// </summary>
         public int Edit(IEnvelope _envelope)
         {
-            IDBCalendar objDL = new Calendar();
+            IDBCalendar objDL = new GLDataLayer.Calendar();
             return objDL.Update(_envelope);
         }
 
@@ -27,7 +27,7 @@ namespace GLSetup
         /// </summary>
         public IEnvelope GetAll()
         {
-            IDBCalendar objCD = new Calendar();
+            IDBCalendar objCD = new GLDataLayer.Calendar();
             return objCD.GetallRecords();
         }
 
@@ -52,7 +52,7 @@ namespace GLSetup
         /// </summary>
         public IEnvelope GetDataByCode(string Code)
         {
-            IDBCalendar objDL = new Calendar();
+            IDBCalendar objDL = new GLDataLayer.Calendar();
             return objDL.GetDataByCode(Code);
         }
 
@@ -65,7 +65,7 @@ namespace GLSetup
         /// </summary>
         public string GetNextCode(string AccCode)
         {
-           IDBCalendar objDL = new Calendar();
+           IDBCalendar objDL = new GLDataLayer.Calendar();
            return objDL.GetNextCode(AccCode);
         }
 

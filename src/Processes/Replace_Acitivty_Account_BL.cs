@@ -136,8 +136,7 @@ namespace GLSetup.Processes
 
         /// <summary>
         /// The voucher master is picked by voucher number, company, year, voucher type, period and
-        /// site together. The data layer's parameter order differs from this method's, so keep each
-        /// argument in its named slot.
+        /// site together. The arguments go to the data layer in the order passed.
         /// </summary>
         public int RemoveMaster(string _vchrno, string _company, string _year, string _vchrType, string _period, string _site)
         {
