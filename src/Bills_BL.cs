@@ -235,7 +235,7 @@ namespace GLSetup
         public int InsertVchrMaster(IEnvelope setBills)
         {
 
-            IDBOutstandingBills dbBills = new OutstandingBills();
+            IDBOutstandingBills dbBills = new GLDataLayer.OutstandingBills();
             return dbBills.InsertVchrMaster(setBills);
         }
 
@@ -246,7 +246,7 @@ namespace GLSetup
         public int DeleteBills(string rectype, string cmp, string vouchertype, string yr, decimal pr, string vchno)
         {
 
-            IDBOutstandingBills dbBills = new OutstandingBills();
+            IDBOutstandingBills dbBills = new GLDataLayer.OutstandingBills();
             return dbBills.DeleteBills(rectype, cmp, vouchertype, yr, pr, vchno);
         }
         public string CheckIfVoucherExist(string company, string site, string year, decimal period, string vouchertype, string voucherno, string rectype)
