@@ -26,12 +26,3 @@ namespace syveVia_Core.AR
         IEnvelope SelectAll_Listing_CR(string doctype);
     }
 }
-
-namespace syveVia_Core.GL.Processes
-{
-    /// <summary>
-    /// DVocuherCustomerBL.cs imports this namespace, where the period processes put their contracts;
-    /// this keeps it in the build without them. It can go once they are in.
-    /// </summary>
-    static class ArImport { }
-}

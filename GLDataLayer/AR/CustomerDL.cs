@@ -6,10 +6,10 @@ using syveVia_01;
 namespace GLDataLayer.AR
 {
     /// <summary>
-    /// Receivables: the company's customers (GL_CUSTSUPP, CS_TYPE 'C'; CS_ACC_CODE their ledger
+    /// Receivables: the company's customers (GL_CUSTSUPP, CS_TYPE 'C'; a customer's code is its ledger
     /// account), their bills (AR_INVMASTER and AR_INVDETAIL, as invoices), debit and credit notes
     /// (AR_DNMASTER and AR_DNDETAIL, DNM_TYPE 'D' or 'C'), their vouchers in the ledger and the links
-    /// between them (AR_VCHRTRACK). Deletes by number and year are of the current company and site.
+    /// between them (GL_VCHRTRACK). Deletes by number and year are of the current company and site.
     /// </summary>
     public class CustomerDL : SetupList, IDBsupplierAR
     {
@@ -53,9 +53,11 @@ namespace GLDataLayer.AR
             return Del("AR_INVMASTER", "IM_", docNo, year, "");
         }
 
+        /// <summary>Deletes the links of debit note docNo of the year to its vouchers; run before DelDebitMaster.</summary>
         public int DelDebitVchrTrack(string docNo, string year)
         {
-            return Del("AR_VCHRTRACK", "TRK_", docNo, year, " AND TRK_DOC_TYPE = 'D'");
+            return Del("GL_VCHRTRACK", "TR_", docNo, year, " AND TR_DOC_TYPE IN (SELECT DNM_DOC_NO FROM AR_DNMASTER WHERE DNM_TYPE = 'D' "
+                + "AND DNM_CO_CODE = @0 AND DNM_SITE_CODE = @1 AND DNM_NO = @2 AND DNM_YEAR = @3)");
         }
 
         public int DelDebitDetail(string docNo, string year)
@@ -164,17 +166,17 @@ namespace GLDataLayer.AR
 
         public int InsertVchrTrack(IEnvelope _envelope)
         {
-            return SqlHelper.Insert("AR_VCHRTRACK", _envelope);
+            return SqlHelper.Insert("GL_VCHRTRACK", _envelope);
         }
 
         public int UpdateSupplierMaster(IEnvelope _envelope)
         {
-            return SqlHelper.Update("AR_INVMASTER", _envelope, Receivables.Keys("IM_"));
+            return SqlHelper.Update("AR_INVMASTER", _envelope, Docs.Keys("IM_"));
         }
 
         public int UpdateSupplierDetail(IEnvelope _envelope)
         {
-            return SqlHelper.Update("AR_INVDETAIL", _envelope, Receivables.Keys("ID_", "ID_TRANSNO"));
+            return SqlHelper.Update("AR_INVDETAIL", _envelope, Docs.Keys("ID_", "TRANSNO"));
         }
 
         public int InsertDebitMaster(IEnvelope _envelope)
@@ -189,12 +191,12 @@ namespace GLDataLayer.AR
 
         public int UpdateDebitMaster(IEnvelope _envelope)
         {
-            return SqlHelper.Update("AR_DNMASTER", _envelope, Receivables.Keys("DNM_", "DNM_TYPE"));
+            return SqlHelper.Update("AR_DNMASTER", _envelope, Docs.Keys("DNM_", "TYPE"));
         }
 
         public int UpdateDebitDetail(IEnvelope _envelope)
         {
-            return SqlHelper.Update("AR_DNDETAIL", _envelope, Receivables.Keys("DND_", "DND_TYPE", "DND_SEQ"));
+            return SqlHelper.Update("AR_DNDETAIL", _envelope, Docs.Keys("DND_", "TYPE", "SEQ"));
         }
 
         /// <summary>Bills and their lines, with the customer's title.</summary>

@@ -15,13 +15,13 @@ namespace GLDataLayer.AR
     {
         public int Update(IEnvelope _envelope)
         {
-            return SqlHelper.Update("AR_DNMASTER", _envelope, Receivables.Keys("DNM_", "DNM_TYPE"));
+            return SqlHelper.Update("AR_DNMASTER", _envelope, Docs.Keys("DNM_", "TYPE"));
         }
 
-        /// <summary>Links notes to their vouchers (AR_VCHRTRACK).</summary>
+        /// <summary>Links notes to their vouchers (GL_VCHRTRACK, by the note's document type).</summary>
         public int Create_vchrtrack(IEnvelope _envelope)
         {
-            return SqlHelper.Insert("AR_VCHRTRACK", _envelope);
+            return SqlHelper.Insert("GL_VCHRTRACK", _envelope);
         }
 
         public IEnvelope SelectAll(IEnvelope _envelope)
@@ -51,7 +51,7 @@ namespace GLDataLayer.AR
         /// <summary>Deletes the lines of the notes the rows name; Delete_MST deletes their headers.</summary>
         public int Delete(IEnvelope _envelope)
         {
-            return SqlHelper.Delete("AR_DNDETAIL", _envelope, Receivables.Keys("DND_", "DND_TYPE"));
+            return SqlHelper.Delete("AR_DNDETAIL", _envelope, Docs.Keys("DND_", "TYPE"));
         }
 
         /// <summary>The current company and site's documents.</summary>
@@ -98,7 +98,7 @@ namespace GLDataLayer.AR
 
         public int UpdateVchrDetail(IEnvelope _envelope)
         {
-            return SqlHelper.Update("AR_DNDETAIL", _envelope, Receivables.Keys("DND_", "DND_TYPE", "DND_SEQ"));
+            return SqlHelper.Update("AR_DNDETAIL", _envelope, Docs.Keys("DND_", "TYPE", "SEQ"));
         }
 
         /// <summary>A page of the notes of a document type and kind whose number holds Code and customer's title holds Title.</summary>
@@ -122,7 +122,7 @@ namespace GLDataLayer.AR
 
         public int Delete_MST(IEnvelope _envelope)
         {
-            return SqlHelper.Delete("AR_DNMASTER", _envelope, Receivables.Keys("DNM_", "DNM_TYPE"));
+            return SqlHelper.Delete("AR_DNMASTER", _envelope, Docs.Keys("DNM_", "TYPE"));
         }
 
         /// <summary>The credit notes of a document type.</summary>

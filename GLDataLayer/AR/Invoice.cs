@@ -8,9 +8,9 @@ using syveVia_Core.AR;
 namespace GLDataLayer.AR
 {
     /// <summary>
-    /// Sales invoices (AR_INVMASTER, lines AR_INVDETAIL by ID_TRANSNO), keyed by company, site, year,
-    /// period and number. Posting writes the invoice's voucher into the ledger and links it in
-    /// AR_VCHRTRACK (TRK_DOC_TYPE 'I'); its set-off is what knock-off has applied to that voucher's lines.
+    /// Sales invoices (AR_INVMASTER, of a document type IM_DOC_TYPE; lines AR_INVDETAIL by ID_TRANSNO), keyed by
+    /// company, site, year, period and number. Posting writes the invoice's voucher into the ledger and names it in
+    /// GL_VCHRTRACK; its set-off is what knock-off has applied to that voucher's lines.
     /// </summary>
     public class Invoice : IDBInvoice
     {
@@ -31,7 +31,7 @@ namespace GLDataLayer.AR
             return SqlHelper.Query("AR_INVDETAIL", "SELECT * FROM AR_INVDETAIL" + SqlHelper.Where(SearchExp) + " ORDER BY ID_NO, ID_TRANSNO", ledObjList);
         }
 
-        /// <summary>The headers of the vouchers linked to documents, with their link's columns (TRK_...).</summary>
+        /// <summary>The headers of the vouchers that documents posted, with their GL_VCHRTRACK columns (TR_...).</summary>
         public IEnvelope GetVouchersMaster(string SearchExp, object[] ledObjList)
         {
             return SqlHelper.Query("GL_VCHRMASTER", "SELECT * FROM " + Receivables.Linked("GL_VCHRMASTER", "VM_") + SqlHelper.Where(SearchExp)
@@ -53,22 +53,22 @@ namespace GLDataLayer.AR
 
         public bool CheckIfInvoiceMasterExists(string id, string companyCode, string siteCode, string glYear, int glPer)
         {
-            return Count("AR_INVMASTER WHERE " + Receivables.Key("IM_"), Receivables.Args(id, companyCode, siteCode, glYear, glPer)) > 0;
+            return Docs.Any("AR_INVMASTER" + Docs.Key("IM_"), Receivables.Args(id, companyCode, siteCode, glYear, glPer));
         }
 
         public bool CheckIfInvoiceDetailExists(string id, decimal transNo, string companyCode, string siteCode, string glYear, int glPer)
         {
-            return Count("AR_INVDETAIL WHERE " + Receivables.Key("ID_") + " AND ID_TRANSNO = @5", Receivables.Args(id, companyCode, siteCode, glYear, glPer, transNo)) > 0;
+            return Docs.Any("AR_INVDETAIL" + Docs.Key("ID_", "TRANSNO"), Receivables.Args(id, companyCode, siteCode, glYear, glPer, transNo));
         }
 
         public int UpdateInvoiceDetail(IEnvelope _envelope)
         {
-            return SqlHelper.Update("AR_INVDETAIL", _envelope, Receivables.Keys("ID_", "ID_TRANSNO"));
+            return SqlHelper.Update("AR_INVDETAIL", _envelope, Docs.Keys("ID_", "TRANSNO"));
         }
 
         public int UpdateInvoiceMaster(IEnvelope _envelope)
         {
-            return SqlHelper.Update("AR_INVMASTER", _envelope, Receivables.Keys("IM_"));
+            return SqlHelper.Update("AR_INVMASTER", _envelope, Docs.Keys("IM_"));
         }
 
         public int InsertInvoiceDetail(IEnvelope _envelope)
@@ -103,8 +103,8 @@ namespace GLDataLayer.AR
         /// <summary>Deletes line id_transNo[i] of invoice id_no[i], for each i, together.</summary>
         public int DeleteInvoiceDetail(List<string> id_no, List<decimal> id_transNo, string companyCode, string siteCode, string year, decimal period)
         {
-            return SqlHelper.Transaction(() => id_no.Select((no, i) => SqlHelper.Execute("DELETE FROM AR_INVDETAIL WHERE " + Receivables.Key("ID_")
-                + " AND ID_TRANSNO = @5", Receivables.Args(no, companyCode, siteCode, year, period, id_transNo[i]))).Sum());
+            return SqlHelper.Transaction(() => id_no.Select((no, i) => SqlHelper.Execute("DELETE FROM AR_INVDETAIL" + Docs.Key("ID_", "TRANSNO"),
+                Receivables.Args(no, companyCode, siteCode, year, period, id_transNo[i]))).Sum());
         }
 
         /// <summary>The current company's product with its sales account (PRD_ACC_CODE).</summary>
@@ -121,54 +121,54 @@ namespace GLDataLayer.AR
 
         public int DeleteInvoiceMaster(string id, string companyCode, string siteCode, string year, decimal period)
         {
-            return SqlHelper.Execute("DELETE FROM AR_INVMASTER WHERE " + Receivables.Key("IM_"), Receivables.Args(id, companyCode, siteCode, year, period));
+            return SqlHelper.Execute("DELETE FROM AR_INVMASTER" + Docs.Key("IM_"), Receivables.Args(id, companyCode, siteCode, year, period));
         }
 
         public int DeleteInvoiceDetail(string id, string companyCode, string siteCode, string year, decimal period)
         {
-            return SqlHelper.Execute("DELETE FROM AR_INVDETAIL WHERE " + Receivables.Key("ID_"), Receivables.Args(id, companyCode, siteCode, year, period));
+            return SqlHelper.Execute("DELETE FROM AR_INVDETAIL" + Docs.Key("ID_"), Receivables.Args(id, companyCode, siteCode, year, period));
         }
 
         /// <summary>The number of the invoice's voucher; empty when it has none.</summary>
         public string GetVoucherNo(string invoiceNo, string companyCode, string siteCode, string year, decimal period)
         {
-            return Convert.ToString(SqlHelper.Scalar("SELECT TRK_VCHR_NO FROM AR_VCHRTRACK WHERE " + Receivables.Key("TRK_") + " AND TRK_DOC_TYPE = 'I'",
+            return Convert.ToString(SqlHelper.Scalar("SELECT TR_VCHR_NO FROM " + Receivables.Invoiced + Docs.Key("IM_"),
                 Receivables.Args(invoiceNo, companyCode, siteCode, year, period)));
         }
 
         /// <summary>Whether the invoice has a live voucher that is posted.</summary>
         public bool CheckIfVoucherPosted(string id, string companyCode, string siteCode, string glYear, int glPer)
         {
-            return Count(Receivables.Linked("GL_VCHRMASTER", "VM_") + " WHERE " + Receivables.Key("TRK_") + " AND TRK_DOC_TYPE = 'I' AND VM_PST_TAG = '1' "
-                + "AND VM_DELETED = '0'", Receivables.Args(id, companyCode, siteCode, glYear, glPer)) > 0;
+            return Docs.Any(Receivables.Invoiced + " JOIN GL_VCHRMASTER ON " + Docs.Posted("TR_", "VM_") + Docs.Key("IM_") + " AND VM_PST_TAG = '1' "
+                + "AND VM_DELETED = '0'", Receivables.Args(id, companyCode, siteCode, glYear, glPer));
         }
 
         /// <summary>
         /// Posts an unposted invoice: its voucher goes into the ledger, posted, of type IM_VCHR_TYPE and that
         /// type's next number in the year, dated the invoice's date; line 1 debits the customer's account with
         /// the invoice's total, then each invoice line credits its product's account. The voucher is linked
-        /// to the invoice and the invoice marked posted. Gives 0 when there is no such unposted invoice.
+        /// to the invoice in GL_VCHRTRACK and the invoice marked posted. Gives 0 when there is no such unposted invoice.
         /// </summary>
         public int MarkInvoicePosted(string id_no, string companyCode, string siteCode, string year, decimal period)
         {
             object[] k = Receivables.Args(id_no, companyCode, siteCode, year, period);
             return SqlHelper.Transaction(() =>
             {
-                if (SqlHelper.Execute("UPDATE AR_INVMASTER SET IM_POSTED = '1' WHERE " + Receivables.Key("IM_") + " AND IFNULL(IM_POSTED, '0') <> '1'", k) == 0)
+                if (SqlHelper.Execute("UPDATE AR_INVMASTER SET IM_POSTED = '1'" + Docs.Key("IM_") + " AND IFNULL(IM_POSTED, '0') <> '1'", k) == 0)
                     return 0;
-                string type = Convert.ToString(SqlHelper.Scalar("SELECT IM_VCHR_TYPE FROM AR_INVMASTER WHERE " + Receivables.Key("IM_"), k));
+                string type = Convert.ToString(SqlHelper.Scalar("SELECT IM_VCHR_TYPE FROM AR_INVMASTER" + Docs.Key("IM_"), k));
                 object[] v = k.Concat(new object[] { type, SqlHelper.NextCode("GL_VCHRMASTER", "VM_NO", "", "VM_CO_CODE = @0 AND VM_VCHR_TYPE = @1 AND VM_YEAR = @2",
                     companyCode, type, year) }).ToArray();
                 string line = "INSERT INTO GL_VCHRDETAIL (VD_CO_CODE, VD_SITE_CODE, VD_YEAR, VD_PER, VD_REF, VD_VCHR_TYPE, VD_NO, VD_SEQ, VD_ACC_CODE, VD_DESC, "
                     + "VD_DEBIT, VD_CREDIT) SELECT @0, @1, @2, @3, @4, @5, @6, ";
                 SqlHelper.Execute("INSERT INTO GL_VCHRMASTER (VM_CO_CODE, VM_SITE_CODE, VM_YEAR, VM_PER, VM_VCHR_TYPE, VM_NO, VM_DT, VM_DESC, VM_PST_TAG) "
-                    + "SELECT @0, @1, @2, @3, @5, @6, IM_DT, IM_DESC, '1' FROM AR_INVMASTER WHERE " + Receivables.Key("IM_"), v);
-                SqlHelper.Execute(line + "1, CS_ACC_CODE, IM_DESC, (SELECT SUM(ID_AMOUNT) FROM AR_INVDETAIL WHERE " + Receivables.Key("ID_") + "), 0 "
-                    + "FROM AR_INVMASTER JOIN GL_CUSTSUPP ON CS_CO_CODE = IM_CO_CODE AND CS_CODE = IM_CS_CODE WHERE " + Receivables.Key("IM_"), v);
+                    + "SELECT @0, @1, @2, @3, @5, @6, IM_DT, IM_DESC, '1' FROM AR_INVMASTER" + Docs.Key("IM_"), v);
+                SqlHelper.Execute(line + "1, IM_CS_CODE, IM_DESC, (SELECT SUM(ID_AMOUNT) FROM AR_INVDETAIL" + Docs.Key("ID_") + "), 0 FROM AR_INVMASTER"
+                    + Docs.Key("IM_"), v);
                 SqlHelper.Execute(line + "1 + ROW_NUMBER() OVER (ORDER BY ID_TRANSNO), PRD_ACC_CODE, ID_DESC, 0, ID_AMOUNT FROM AR_INVDETAIL "
-                    + "LEFT JOIN AP_PRODUCT ON PRD_CO_CODE = ID_CO_CODE AND PRD_CODE = ID_PRD_CODE WHERE " + Receivables.Key("ID_"), v);
-                return SqlHelper.Execute("INSERT INTO AR_VCHRTRACK (TRK_CO_CODE, TRK_SITE_CODE, TRK_YEAR, TRK_PER, TRK_NO, TRK_DOC_TYPE, TRK_VCHR_TYPE, "
-                    + "TRK_VCHR_NO) VALUES (@0, @1, @2, @3, @4, 'I', @5, @6)", v);
+                    + "LEFT JOIN AP_PRODUCT ON PRD_CO_CODE = ID_CO_CODE AND PRD_CODE = ID_PRD_CODE" + Docs.Key("ID_"), v);
+                return SqlHelper.Execute("INSERT INTO GL_VCHRTRACK (TR_CO_CODE, TR_SITE_CODE, TR_YEAR, TR_PER, TR_NO, TR_DOC_TYPE, TR_VCHR_TYPE, TR_VCHR_NO) "
+                    + "SELECT @0, @1, @2, @3, @4, IM_DOC_TYPE, @5, @6 FROM AR_INVMASTER" + Docs.Key("IM_"), v);
             });
         }
 
@@ -190,18 +190,13 @@ namespace GLDataLayer.AR
         /// <summary>What knock-off has set off against the lines of the invoice's voucher.</summary>
         public decimal GetSetOffAmount(string invoiceNo, string companyCode, string siteCode, string year, decimal period)
         {
-            return Convert.ToDecimal(SqlHelper.Scalar("SELECT IFNULL(SUM(VD_SETOFF_AMT), 0) FROM " + Receivables.Linked("GL_VCHRDETAIL", "VD_") + " WHERE "
-                + Receivables.Key("TRK_") + " AND TRK_DOC_TYPE = 'I'", Receivables.Args(invoiceNo, companyCode, siteCode, year, period)));
+            return Convert.ToDecimal(SqlHelper.Scalar("SELECT IFNULL(SUM(VD_SETOFF_AMT), 0) FROM " + Receivables.Invoiced + " JOIN GL_VCHRDETAIL ON "
+                + Docs.Posted("TR_", "VD_") + Docs.Key("IM_"), Receivables.Args(invoiceNo, companyCode, siteCode, year, period)));
         }
 
         static int Verify(string flag, string no, string co, string site, string year, decimal per)
         {
-            return SqlHelper.Execute("UPDATE AR_INVMASTER SET IM_VERIFIED = @5 WHERE " + Receivables.Key("IM_"), Receivables.Args(no, co, site, year, per, flag));
-        }
-
-        static long Count(string from, object[] args)
-        {
-            return Convert.ToInt64(SqlHelper.Scalar("SELECT COUNT(*) FROM " + from, args));
+            return SqlHelper.Execute("UPDATE AR_INVMASTER SET IM_VERIFIED = @5" + Docs.Key("IM_"), Receivables.Args(no, co, site, year, per, flag));
         }
     }
 }

@@ -1,4 +1,3 @@
-using System;
 using System.Data;
 using syveVia_01;
 using syveVia_Core;
@@ -18,11 +17,11 @@ namespace GLDataLayer.AR
             return SqlHelper.Update("AR_KNOCKOFF", _envelope, "KO_CO_CODE", "KO_CODE", "KO_SEQ");
         }
 
-        /// <summary>The lines of the voucher that links to the source document.</summary>
+        /// <summary>The lines of voucher is_SrcVchrNo (type as_doctype) that source document is_Src_DocNo (type ls_SrcDocType) posted.</summary>
         public IEnvelope Getvchrinfo(string gs_CompanyCode, string is_SrcSiteCode, string is_SrcYear, int ii_SrcPeriod, string is_Src_DocNo, string is_SrcVchrNo, string ls_SrcDocType, string as_doctype)
         {
-            return SqlHelper.Query("GL_VCHRDETAIL", "SELECT * FROM " + Receivables.Linked("GL_VCHRDETAIL", "VD_") + " WHERE " + Receivables.Key("TRK_")
-                + " AND TRK_VCHR_NO = @5 AND TRK_DOC_TYPE = @6 AND TRK_VCHR_TYPE = @7 ORDER BY VD_SEQ",
+            return SqlHelper.Query("GL_VCHRDETAIL", "SELECT * FROM " + Receivables.Linked("GL_VCHRDETAIL", "VD_") + Docs.Key("TR_")
+                + " AND TR_VCHR_NO = @5 AND TR_DOC_TYPE = @6 AND TR_VCHR_TYPE = @7 ORDER BY VD_SEQ",
                 Receivables.Args(is_Src_DocNo, gs_CompanyCode, is_SrcSiteCode, is_SrcYear, ii_SrcPeriod, is_SrcVchrNo, ls_SrcDocType, as_doctype));
         }
 
@@ -108,14 +107,13 @@ namespace GLDataLayer.AR
 
         public bool CheckIfVoucherExist(string Code)
         {
-            return Convert.ToInt64(SqlHelper.Scalar("SELECT COUNT(*) FROM AR_KNOCKOFF WHERE KO_CO_CODE = @0 AND KO_CODE = @1", UXUtilities.CompanyCode, Code)) > 0;
+            return Docs.Any("AR_KNOCKOFF WHERE KO_CO_CODE = @0 AND KO_CODE = @1", UXUtilities.CompanyCode, Code);
         }
 
         static IEnvelope Side(string side, string curr, string party, string type)
         {
             return SqlHelper.Query("GL_VCHRDETAIL", "SELECT * FROM " + Receivables.Lines + " WHERE VD_CO_CODE = @0 AND CS_CODE = @1 AND CS_TYPE = @2 "
-                + "AND IFNULL(VD_FC_CODE, (SELECT PAR_BASE_CURR FROM GL_PARAMETER WHERE PAR_CO_CODE = VD_CO_CODE AND PAR_SITE_CODE = VD_SITE_CODE)) = @3 "
-                + "AND " + side + " > 0 AND VD_OPEN <> 0 ORDER BY VM_DT, VD_NO, VD_SEQ", UXUtilities.CompanyCode, party, type, curr);
+                + "AND " + Docs.Curr + " = @3 AND " + side + " > 0 AND VD_OPEN <> 0 ORDER BY VM_DT, VD_NO, VD_SEQ", UXUtilities.CompanyCode, party, type, curr);
         }
 
         static int SetOff(decimal change, string co, string site, string year, int per, string no, int seq, string type)

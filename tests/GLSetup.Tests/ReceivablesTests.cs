@@ -15,11 +15,11 @@ namespace GLSetup.Tests
     /// <summary>Receivables: customers, invoices, debit and credit notes, knock-off, post-dated cheques and reports.</summary>
     public class ReceivablesTests : DbTest
     {
-        const string Inv = "IM_CO_CODE,IM_SITE_CODE,IM_YEAR,IM_PER,IM_NO,IM_DT,IM_CS_CODE,IM_DESC,IM_VCHR_TYPE";
+        const string Inv = "IM_CO_CODE,IM_SITE_CODE,IM_YEAR,IM_PER,IM_NO,IM_DOC_TYPE,IM_DT,IM_CS_CODE,IM_DESC,IM_VCHR_TYPE";
         const string Line = "ID_CO_CODE,ID_SITE_CODE,ID_YEAR,ID_PER,ID_NO,ID_TRANSNO,ID_PRD_CODE,ID_AMOUNT";
         const string Note = "DNM_CO_CODE,DNM_SITE_CODE,DNM_YEAR,DNM_PER,DNM_TYPE,DNM_NO,DNM_DOC_TYPE,DNM_DOC_NO,DNM_CS_CODE,DNM_AMOUNT";
         const string NoteLine = "DND_CO_CODE,DND_SITE_CODE,DND_YEAR,DND_PER,DND_TYPE,DND_NO,DND_SEQ,DND_CS_CODE,DND_AMOUNT";
-        const string Trk = "TRK_CO_CODE,TRK_SITE_CODE,TRK_YEAR,TRK_PER,TRK_DOC_TYPE,TRK_NO,TRK_VCHR_TYPE,TRK_VCHR_NO";
+        const string Trk = "TR_CO_CODE,TR_SITE_CODE,TR_YEAR,TR_PER,TR_DOC_TYPE,TR_NO,TR_VCHR_TYPE,TR_VCHR_NO";
         const string Cs = "CS_CO_CODE,CS_CODE,CS_TITLE,CS_TYPE";
         static readonly DateTime Jan10 = new DateTime(2026, 1, 10);
 
@@ -34,10 +34,10 @@ namespace GLSetup.Tests
             return v;
         }
 
-        /// <summary>Customer C1 (account 1301), supplier S1, products P1 and P2 (accounts 4001, 4002), base currency PKR.</summary>
+        /// <summary>Customer C1, supplier S1, products P1 and P2 (accounts 4001, 4002), base currency PKR.</summary>
         static void Setup()
         {
-            new CustomerBL().Insert(Env(Cs + ",CS_ACC_CODE", "01", "C1", "Ali Stores", "C", "1301", "01", "S1", "Steel Mills", "S", "2101"));
+            new CustomerBL().Insert(Env(Cs, "01", "C1", "Ali Stores", "C", "01", "S1", "Steel Mills", "S"));
             new ProductSetUp_BL().Insert(Env("PRD_CO_CODE,PRD_CODE,PRD_ACC_CODE", "01", "P1", "4001", "01", "P2", "4002"));
             new Parameters_BL().Update(Env("PAR_CO_CODE,PAR_SITE_CODE,PAR_BASE_CURR", "01", "01", "PKR"));
         }
@@ -46,7 +46,7 @@ namespace GLSetup.Tests
         static Invoice Bill(string no, DateTime dt, bool post, params int[] amounts)
         {
             Invoice bl = new Invoice();
-            bl.InsertInvoiceMaster(Env(Inv, P(no, dt, "C1", "Sale", "SV")));
+            bl.InsertInvoiceMaster(Env(Inv, P(no, 5, dt, "C1", "Sale", "SV")));
             for (int i = 0; i < amounts.Length; i++)
                 bl.InsertInvoiceDetail(Env(Line, P(no, i + 1, "P" + (i + 1), amounts[i])));
             if (post) bl.MarkInvoicePosted(no, "01", "01", "2026", 1);
@@ -67,7 +67,7 @@ namespace GLSetup.Tests
             Assert.Equal("Supplier", Rows(bl.RptSupplierType()).Rows[2]["CTY_DESC"]);
             Assert.Equal(1, bl.DeleteByCode("C2"));
             SqlHelper.Execute("INSERT INTO GL_VCHRTYPE (VT_CO_CODE, VT_CODE) VALUES ('01', 'SV'), ('01', 'JV')");
-            SqlHelper.Execute("INSERT INTO GL_VCHRTYPEUSER VALUES ('01', 'SV', 'amir')");
+            SqlHelper.Execute("INSERT INTO GL_VCHRTYPEUSER (VTU_CO_CODE, VTU_VCHRTYPE, VTU_USR_ID) VALUES ('01', 'SV', 'amir')");
             Assert.Equal("SV", Rows(bl.GetVoucherType("amir", "01")).Rows.Cast<DataRow>().Single()["VT_CODE"]);
         }
 
@@ -76,11 +76,11 @@ namespace GLSetup.Tests
         {
             Setup();
             CustomerBL bl = new CustomerBL();
-            bl.InsertCustomerMaster(Env(Inv, P("B1", Jan10, "C1", "Sale", "SV")));
-            bl.InsertSupplierMaster(Env(Inv, "01", "01", "2026", 2, "B2", Jan10, "C1", "Sale", "SV"));
+            bl.InsertCustomerMaster(Env(Inv, P("B1", 5, Jan10, "C1", "Sale", "SV")));
+            bl.InsertSupplierMaster(Env(Inv, "01", "01", "2026", 2, "B2", 5, Jan10, "C1", "Sale", "SV"));
             bl.InsertCustomerDetail(Env(Line, P("B1", 1, "P1", 500)));
             bl.InsertSupplierDetail(Env(Line, P("B1", 2, "P2", 300)));
-            Assert.Equal(1, bl.UpdateSupplierMaster(Env(Inv, P("B1", Jan10, "C1", "Cash sale", "SV"))));
+            Assert.Equal(1, bl.UpdateSupplierMaster(Env(Inv, P("B1", 5, Jan10, "C1", "Cash sale", "SV"))));
             Assert.Equal("Ali Stores", Rows(bl.GetCustomerBill("01", "01", "2026", 1)).Rows.Cast<DataRow>().Single()["CS_TITLE"]);
             Assert.Equal("C1", Rows(bl.GetSupplier("01", "01", "2026", 2)).Rows[0]["CS_CODE"]);
             Assert.Equal(800m, Rows(bl.GetBillData("IM_DESC = @0", A("Cash sale"))).Rows.Cast<DataRow>().Sum(r => (decimal)r["ID_AMOUNT"]));
@@ -89,7 +89,7 @@ namespace GLSetup.Tests
             bl.InsertDebitDetail(Env(NoteLine, P("D", "DN1", 1, "C1", 100)));
             Assert.Single(Rows(bl.GetDebitData("01", "01", "2026", 1, "SD")).Rows);
             Assert.Equal("Ali Stores", Rows(bl.GetDebitRpt("DNM_AMOUNT > @0", A(50))).Rows[0]["CS_TITLE"]);
-            bl.InsertVchrTrack(Env(Trk, P("D", "DN1", "JV", "1")));
+            bl.InsertVchrTrack(Env(Trk, P(12, "DN1", "JV", "1")));
             Assert.Equal(1, bl.DelDebitVchrTrack("DN1", "2026"));
             Assert.Equal(1, bl.DelDebitMaster("DN1", "2026"));
             Assert.Equal(2, bl.DelSuppDetail("B1", "2026"));
@@ -106,11 +106,11 @@ namespace GLSetup.Tests
             Assert.Equal(0, inv.MarkInvoicePosted("INV1", "01", "01", "2026", 1));
             Assert.Equal("1", inv.GetVoucherNo("INV1", "01", "01", "2026", 1));
             Assert.True(inv.CheckIfVoucherPosted("INV1", "01", "01", "2026", 1));
-            DataTable lines = Rows(inv.GetVouchersDetail("TRK_NO = @0", A("INV1")));
-            Assert.Equal(new[] { "1301", "4001", "4002" }, lines.Rows.Cast<DataRow>().Select(r => (string)r["VD_ACC_CODE"]));
+            DataTable lines = Rows(inv.GetVouchersDetail("TR_NO = @0", A("INV1")));
+            Assert.Equal(new[] { "C1", "4001", "4002" }, lines.Rows.Cast<DataRow>().Select(r => (string)r["VD_ACC_CODE"]));
             Assert.Equal(1000m, lines.Rows[0]["VD_DEBIT"]);
             Assert.Equal(400m, lines.Rows[2]["VD_CREDIT"]);
-            Assert.Equal(Jan10, Rows(inv.GetVouchersMaster("TRK_NO = @0", A("INV1"))).Rows[0]["VM_DT"]);
+            Assert.Equal(Jan10, Rows(inv.GetVouchersMaster("TR_NO = @0", A("INV1"))).Rows[0]["VM_DT"]);
 
             Bill("INV2", new DateTime(2026, 3, 5), true, 250);
             object[] args = { "C1", new DateTime(2026, 2, 1) };
@@ -128,7 +128,7 @@ namespace GLSetup.Tests
             Assert.True(inv.CheckIfInvoiceMasterExists("INV1", "01", "01", "2026", 1));
             Assert.False(inv.CheckIfInvoceNoAlreadyExist("INV1", "01", "01", "2026", 2));
             Assert.True(inv.CheckIfInvoiceDetailExists("INV1", 2, "01", "01", "2026", 1));
-            Assert.Equal(1, inv.UpdateInvoiceMaster(Env(Inv, P("INV1", Jan10, "C1", "Rods", "SV"))));
+            Assert.Equal(1, inv.UpdateInvoiceMaster(Env(Inv, P("INV1", 5, Jan10, "C1", "Rods", "SV"))));
             Assert.Equal(1, inv.MarkInvoiceVerify("INV1", "01", "01", "2026", 1));
             Assert.Equal("1", Rows(inv.GetInvoiceMaster("IM_NO = @0", A("INV1"))).Rows[0]["IM_VERIFIED"]);
             Assert.Equal(1, inv.MarkInvoiceUnVerify("INV1", "01", "01", "2026", 1));
@@ -206,7 +206,7 @@ namespace GLSetup.Tests
             CustomerBL cust = new CustomerBL();
             cust.InsertCustomerVchrMaster(Env("VM_CO_CODE,VM_SITE_CODE,VM_YEAR,VM_PER,VM_VCHR_TYPE,VM_NO,VM_DT,VM_PST_TAG", P("CR", "1", Jan10, "0")));
             cust.InsertCustomerVchrDetail(Env("VD_CO_CODE,VD_SITE_CODE,VD_YEAR,VD_PER,VD_VCHR_TYPE,VD_NO,VD_SEQ,VD_ACC_CODE,VD_DEBIT,VD_CREDIT",
-                P("CR", "1", 1, "1001", 400, 0).Concat(P("CR", "1", 2, "1301", 0, 400)).ToArray()));
+                P("CR", "1", 1, "1001", 400, 0).Concat(P("CR", "1", 2, "C1", 0, 400)).ToArray()));
             KnockOffAR_BL bl = new KnockOffAR_BL();
             Assert.Equal(400m, Rows(bl.CreditSideData("PKR", "C1", "C")).Rows.Cast<DataRow>().Single()["VD_CREDIT"]);
 
@@ -215,8 +215,8 @@ namespace GLSetup.Tests
             Assert.Equal(600m, Convert.ToDecimal(Rows(bl.DebitSideData("PKR", "C1", "C")).Rows.Cast<DataRow>().Single()["VD_OPEN"]));
             Assert.Empty(Rows(bl.CreditSideData("PKR", "C1", "C")).Rows);
             Assert.Equal(400m, inv.GetSetOffAmount("INV1", "01", "01", "2026", 1));
-            Assert.Equal(1L, Rows(inv.GetKnockedOffCount("TRK_NO = @0", A("INV1"))).Rows[0]["KNOCKED_OFF"]);
-            Assert.Equal(3, Rows(bl.Getvchrinfo("01", "01", "2026", 1, "INV1", "1", "I", "SV")).Rows.Count);
+            Assert.Equal(1L, Rows(inv.GetKnockedOffCount("TR_NO = @0", A("INV1"))).Rows[0]["KNOCKED_OFF"]);
+            Assert.Equal(3, Rows(bl.Getvchrinfo("01", "01", "2026", 1, "INV1", "1", "5", "SV")).Rows.Count);
 
             Assert.Equal(1, bl.ReversUpdateVchrDetail("01", "2026", 1, "1", 1, "SV", 400, "", "", "01", 0));
             Assert.Equal(1000m, Convert.ToDecimal(Rows(bl.DebitSideData("PKR", "C1", "C")).Rows[0]["VD_OPEN"]));
