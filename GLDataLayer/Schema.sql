@@ -142,11 +142,12 @@ CREATE TABLE IF NOT EXISTS GL_GROUPACCESS (GA_CO_CODE TEXT, GA_UG_CODE TEXT, GA_
 
 -- Cheque payments (issue 9)
 -- A cheque (serial CHQ_NO in its company and year) and its rows: each table keyed by the cheque's company, year,
--- bank, voucher type and serial. CHQ_STATUS 'I' issued, 'C' cancelled. Its voucher is CHQ_VCHR_NO in the ledger,
--- whose lines carry VD_LINE_TYPE 'B' (bank), 'P' (payee), 'W' (withholding tax) or 'S' (sales tax).
+-- bank, voucher type and serial. CHQ_STATUS 'I' issued, 'C' cancelled; CHQ_APP_CODE the application that wrote it,
+-- 'GL' or 'AP'. Its voucher is CHQ_VCHR_NO in the ledger, whose lines carry VD_LINE_TYPE 'B' (bank), 'P' (payee),
+-- 'W' (withholding tax) or 'S' (sales tax).
 CREATE TABLE IF NOT EXISTS GL_CHEQUE (CHQ_CO_CODE TEXT, CHQ_SITE_CODE TEXT, CHQ_YEAR TEXT, CHQ_PER NUMERIC, CHQ_BANK_CODE TEXT,
     CHQ_VCHR_TYPE TEXT, CHQ_NO NUMERIC, CHQ_VCHR_NO TEXT, CHQ_DT DATE, CHQ_BANK_CHQ_NO TEXT, CHQ_ACC_CODE TEXT, CHQ_PAID_TO TEXT,
-    CHQ_AMOUNT NUMERIC, CHQ_STATUS TEXT DEFAULT 'I', PRIMARY KEY (CHQ_CO_CODE, CHQ_YEAR, CHQ_BANK_CODE, CHQ_VCHR_TYPE, CHQ_NO));
+    CHQ_AMOUNT NUMERIC, CHQ_STATUS TEXT DEFAULT 'I', CHQ_APP_CODE TEXT DEFAULT 'GL', PRIMARY KEY (CHQ_CO_CODE, CHQ_YEAR, CHQ_BANK_CODE, CHQ_VCHR_TYPE, CHQ_NO));
 CREATE TABLE IF NOT EXISTS GL_CHQDETAIL (CQD_CO_CODE TEXT, CQD_YEAR TEXT, CQD_BANK_CODE TEXT, CQD_VCHR_TYPE TEXT, CQD_NO NUMERIC,
     CQD_SEQ INTEGER, CQD_ACC_CODE TEXT, CQD_DESC TEXT, CQD_AMOUNT NUMERIC);
 CREATE TABLE IF NOT EXISTS GL_CHQWHT (CQW_CO_CODE TEXT, CQW_YEAR TEXT, CQW_BANK_CODE TEXT, CQW_VCHR_TYPE TEXT, CQW_NO NUMERIC,
@@ -172,14 +173,6 @@ CREATE TABLE IF NOT EXISTS GL_WHTRANGE (WR_CO_CODE TEXT, WR_STATUS TEXT, WR_FROM
 -- Budgets and period processes (issue 11)
 -- Locked dates: no voucher of application CD_APP_CODE ('GL', 'AP', 'AR') may be dated CD_DATE.
 CREATE TABLE IF NOT EXISTS GL_CLOSEDDATE (CD_CO_CODE TEXT, CD_DATE DATE, CD_APP_CODE TEXT, PRIMARY KEY (CD_CO_CODE, CD_DATE, CD_APP_CODE));
-
--- General-ledger reports (issue 12)
--- Cheques (CHQ_STATUS 'C' cancelled; CHQ_APP_CODE 'GL' or 'AP', the application that wrote it) and withholding-tax
--- deductions (WD_CHALLAN_NO the challan that paid the tax, empty while due), as the reports read them.
-CREATE TABLE IF NOT EXISTS GL_CHEQUE (CHQ_CO_CODE TEXT, CHQ_YEAR TEXT, CHQ_BANK_CODE TEXT, CHQ_VCHR_TYPE TEXT, CHQ_SR_NO NUMERIC,
-    CHQ_NO TEXT, CHQ_DATE DATE, CHQ_STATUS TEXT, CHQ_APP_CODE TEXT, PRIMARY KEY (CHQ_CO_CODE, CHQ_YEAR, CHQ_BANK_CODE, CHQ_VCHR_TYPE, CHQ_SR_NO));
-CREATE TABLE IF NOT EXISTS GL_WHTDETAIL (WD_CO_CODE TEXT, WD_YEAR TEXT, WD_DATE DATE, WD_WT_CODE TEXT, WD_PARTY_CODE TEXT,
-    WD_TAXABLE_AMT NUMERIC, WD_WHT_AMT NUMERIC, WD_CHALLAN_NO TEXT, WD_CHALLAN_DATE DATE, WD_APP_CODE TEXT);
 
 -- Payables setup (issue 13)
 -- AP_SUPPLIER: a tree of categories and accounts for each supplier type (SUP_TYPE, an AP_SUPPTYPE code).

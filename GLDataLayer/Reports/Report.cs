@@ -9,6 +9,7 @@ namespace GLDataLayer.Reports
     /// One report query over the current company's data. Its values are added while its text is
     /// built, each giving the @n that stands for it; a SearchExpression's own @0, @1, … are
     /// renumbered after the values added before its list, so any number of pairs go in one query.
+    /// The company comes first (@0), so ApReport's sources serve here too.
     /// </summary>
     public class Report
     {
@@ -41,9 +42,6 @@ namespace GLDataLayer.Reports
             return SqlHelper.Query(table, sql, args.ToArray());
         }
 
-        public const string VoucherKey = "VM_CO_CODE = VD_CO_CODE AND VM_SITE_CODE = VD_SITE_CODE AND VM_VCHR_TYPE = VD_VCHR_TYPE "
-            + "AND VM_YEAR = VD_YEAR AND VM_PER = VD_PER AND VM_NO = VD_NO";
-
         /// <summary>
         /// The ledger: lines of the live posted vouchers, with the voucher's date, description and
         /// payee, and the account's title, nature, type and secondary account.
@@ -52,20 +50,9 @@ namespace GLDataLayer.Reports
         {
             get
             {
-                return "(SELECT d.*, VM_DT, VM_DESC, VM_PAYEE, COA_TITLE, COA_NATURE, COA_ACC_TYPE, SCD_SCOA_CODE FROM GL_VCHRDETAIL d "
-                    + "JOIN GL_VCHRMASTER ON " + VoucherKey + " LEFT JOIN GL_COA ON COA_CO_CODE = VD_CO_CODE AND COA_CODE = VD_ACC_CODE "
-                    + "LEFT JOIN GL_SECCOADTL ON SCD_CO_CODE = VD_CO_CODE AND SCD_ACC_CODE = VD_ACC_CODE "
-                    + "WHERE VD_CO_CODE = " + Co + " AND VM_DELETED = '0' AND VM_PST_TAG = '1')";
-            }
-        }
-
-        /// <summary>The withholding-tax deductions, with their tax (GL_WHTAX) and its payment section.</summary>
-        public string Wht
-        {
-            get
-            {
-                return "(SELECT w.*, t.*, PS_SECTION FROM GL_WHTDETAIL w LEFT JOIN GL_WHTAX t ON WT_CO_CODE = WD_CO_CODE AND WT_CODE = WD_WT_CODE "
-                    + "LEFT JOIN GL_PAYSECTION ON PS_CODE = WT_PS_CODE WHERE WD_CO_CODE = " + Co + ")";
+                return "(SELECT GL_VCHRDETAIL.*, VM_DT, VM_DESC, VM_PAYEE, COA_TITLE, COA_NATURE, COA_ACC_TYPE, SCD_SCOA_CODE FROM " + global::GLDataLayer.Ledger.Lines
+                    + " LEFT JOIN GL_COA ON COA_CO_CODE = VD_CO_CODE AND COA_CODE = VD_ACC_CODE LEFT JOIN GL_SECCOADTL ON SCD_CO_CODE = VD_CO_CODE "
+                    + "AND SCD_ACC_CODE = VD_ACC_CODE WHERE VD_CO_CODE = " + Co + " AND VM_DELETED = '0' AND VM_PST_TAG = '1')";
             }
         }
 

@@ -16,25 +16,26 @@ namespace GLDataLayer.Reports.Main_Reports
                 OpeningBal ? r.Cond(OpnSearchExpression, OpnledObjList) : "0", "");
         }
 
-        /// <summary>The monthly statement of the payables' withholding-tax deductions (WD_APP_CODE 'AP').</summary>
+        /// <summary>The monthly statement of the withholding tax deducted from the payables' cheques (CHQ_APP_CODE 'AP').</summary>
         public IEnvelope AP_RptMonthlyStat442(string SearchExpression, object[] objList)
         {
             return Monthly("AP", SearchExpression, objList);
         }
 
-        /// <summary>The monthly statement of the general ledger's withholding-tax deductions (WD_APP_CODE 'GL').</summary>
+        /// <summary>The monthly statement of the withholding tax deducted from the general ledger's cheques (CHQ_APP_CODE 'GL').</summary>
         public IEnvelope RptMonthlyStat442(string SearchExpression, object[] objList)
         {
             return Monthly("GL", SearchExpression, objList);
         }
 
-        /// <summary>Per month and tax, the count, taxable amount and tax of the deductions picked.</summary>
+        /// <summary>Per month (CHQ_MONTH, of the cheque's date) and tax, the count, taxable amount and tax of the deductions picked.</summary>
         static IEnvelope Monthly(string app, string exp, object[] list)
         {
             Report r = new Report();
-            return r.Query("GL_WHTDETAIL", "SELECT strftime('%Y-%m', WD_DATE) AS WD_MONTH, WD_WT_CODE, WT_DESC, PS_SECTION, COUNT(*) AS WD_COUNT, "
-                + "TOTAL(WD_TAXABLE_AMT) AS WD_TAXABLE_AMT, TOTAL(WD_WHT_AMT) AS WD_WHT_AMT FROM " + r.Wht + " WHERE WD_APP_CODE = " + r.P(app) + " AND "
-                + r.Cond(exp, list) + " GROUP BY WD_MONTH, WD_WT_CODE ORDER BY WD_MONTH, WD_WT_CODE");
+            return r.Query("GL_CHQWHT", "SELECT strftime('%Y-%m', CHQ_DT) AS CHQ_MONTH, CQW_WHT_CODE, WT_DESC, PS_SECTION, COUNT(*) AS CQW_COUNT, "
+                + "TOTAL(CQW_TAXABLE_AMT) AS CQW_TAXABLE_AMT, TOTAL(CQW_AMOUNT) AS CQW_AMOUNT FROM " + ApReport.Wht + " WHERE EXISTS (SELECT 1 FROM GL_CHEQUE WHERE "
+                + ApReport.Same("CHQ_", "CQW_", "CO_CODE", "YEAR", "BANK_CODE", "VCHR_TYPE", "NO") + " AND CHQ_APP_CODE = " + r.P(app) + ") AND "
+                + r.Cond(exp, list) + " GROUP BY CHQ_MONTH, CQW_WHT_CODE ORDER BY CHQ_MONTH, CQW_WHT_CODE");
         }
 
         /// <summary>The deposits into the bank accounts: the debit lines of accounts of type 'B'.</summary>

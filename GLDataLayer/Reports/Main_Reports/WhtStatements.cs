@@ -4,8 +4,8 @@ using iSherp_Core.GL.Reports.Main_Reports;
 namespace GLDataLayer.Reports.Main_Reports
 {
     /// <summary>
-    /// A withholding-tax statement: the current company's deductions (GL_WHTDETAIL) under the
-    /// payment sections (GL_PAYSECTION.PS_SECTION of the tax) that the statement's number names.
+    /// A withholding-tax statement: the current company's deductions (ApReport.Wht, the cheques'
+    /// GL_CHQWHT rows) under the payment sections (PS_SECTION of the tax) that its number names.
     /// </summary>
     public abstract class WhtStatement
     {
@@ -21,20 +21,21 @@ namespace GLDataLayer.Reports.Main_Reports
             return "PS_SECTION IN (" + string.Join(", ", sections.Select(s => r.P(s))) + ")";
         }
 
-        /// <summary>The deductions that both pairs pick (WHTExp over the tax's columns too); those of no tax only when includeZero.</summary>
+        /// <summary>The deductions that both pairs pick; those of no tax only when includeZero.</summary>
         protected iSherp_Core.IEnvelope Statement(string exp, object[] list, string whtExp, object[] whtList, bool includeZero)
         {
             Report r = new Report();
-            return r.Query("GL_WHTDETAIL", "SELECT * FROM " + r.Wht + " WHERE " + Of(r) + " AND " + r.Cond(exp, list) + " AND " + r.Cond(whtExp, whtList)
-                + " AND (" + r.P(includeZero) + " OR WD_WHT_AMT <> 0) ORDER BY WD_DATE, WD_PARTY_CODE");
+            return r.Query("GL_CHQWHT", "SELECT * FROM " + ApReport.Wht + " WHERE " + Of(r) + " AND " + r.Cond(exp, list) + " AND " + r.Cond(whtExp, whtList)
+                + " AND (" + r.P(includeZero) + " OR CQW_AMOUNT <> 0) ORDER BY CHQ_DT, CQW_SUPP_CODE");
         }
 
         /// <summary>Per year, party and tax, the taxable amount and the tax of the deductions picked.</summary>
         protected syveVia_Core.IEnvelope Annual(string exp, object[] list)
         {
             Report r = new Report();
-            return r.Query("GL_WHTDETAIL", "SELECT WD_YEAR, WD_PARTY_CODE, WD_WT_CODE, WT_DESC, TOTAL(WD_TAXABLE_AMT) AS WD_TAXABLE_AMT, TOTAL(WD_WHT_AMT) AS WD_WHT_AMT FROM "
-                + r.Wht + " WHERE " + Of(r) + " AND " + r.Cond(exp, list) + " GROUP BY WD_YEAR, WD_PARTY_CODE, WD_WT_CODE ORDER BY WD_YEAR, WD_PARTY_CODE, WD_WT_CODE");
+            return r.Query("GL_CHQWHT", "SELECT CQW_YEAR, CQW_SUPP_CODE, CS_TITLE, CQW_WHT_CODE, WT_DESC, TOTAL(CQW_TAXABLE_AMT) AS CQW_TAXABLE_AMT, "
+                + "TOTAL(CQW_AMOUNT) AS CQW_AMOUNT FROM " + ApReport.Wht + " WHERE " + Of(r) + " AND " + r.Cond(exp, list)
+                + " GROUP BY CQW_YEAR, CQW_SUPP_CODE, CQW_WHT_CODE ORDER BY CQW_YEAR, CQW_SUPP_CODE, CQW_WHT_CODE");
         }
     }
 
