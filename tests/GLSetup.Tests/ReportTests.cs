@@ -49,8 +49,8 @@ namespace GLSetup.Tests
         /// <summary>Budgets of period 1: 5001 original 150 and revised 120, 5002 original 70.</summary>
         static void Budget()
         {
-            SqlHelper.Execute("INSERT INTO GL_BUDGET (BG_CO_CODE, BG_ACC_CODE, BG_CC_CODE, BG_YEAR, BG_PER, BG_TYPE, BG_ALLOC_AMT) VALUES "
-                + "('01', '5001', 'C1', '2026', 1, 'O', 150), ('01', '5001', 'C1', '2026', 1, 'R', 120), ('01', '5002', 'C1', '2026', 1, 'O', 70)");
+            new BudgetOriginal().Insert(Env("BG_CO_CODE,BG_ACC_CODE,BG_CC_CODE,BG_YEAR,BG_PER,BG_TYPE,BG_AMOUNT", "01", "5001", "C1", "2026", 1, "O", 150,
+                "01", "5001", "C1", "2026", 1, "R", 120, "01", "5002", "C1", "2026", 1, "O", 70));
         }
 
         const string Cheque = "CHQ_CO_CODE,CHQ_YEAR,CHQ_BANK_CODE,CHQ_VCHR_TYPE,CHQ_NO,CHQ_APP_CODE,";

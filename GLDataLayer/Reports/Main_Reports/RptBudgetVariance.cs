@@ -25,7 +25,7 @@ namespace GLDataLayer.Reports.Main_Reports
             return r.Query("GL_BUDGET", "SELECT " + (by == "" ? "" : by + ", ") + "TOTAL(BUDGET) AS BUDGET, TOTAL(ACTUAL) AS ACTUAL, "
                 + "TOTAL(BUDGET) - TOTAL(ACTUAL) AS VARIANCE FROM (SELECT " + Cols("VD_") + ", VD_YEAR AS YEAR, VD_PER AS PER, 0 AS BUDGET, "
                 + "VD_DEBIT - VD_CREDIT AS ACTUAL FROM " + r.Ledger + " WHERE " + r.Cond(VchrExpression, VchrobjList) + " UNION ALL SELECT " + Cols("BG_")
-                + ", BG_YEAR, BG_PER, BG_ALLOC_AMT, 0 FROM (SELECT * FROM GL_BUDGET WHERE BG_CO_CODE = " + r.Co + ") WHERE " + r.Cond(SearchExpression, objList)
+                + ", BG_YEAR, BG_PER, BG_AMOUNT, 0 FROM (SELECT * FROM GL_BUDGET WHERE BG_CO_CODE = " + r.Co + ") WHERE " + r.Cond(SearchExpression, objList)
                 + ") WHERE ACC_CODE BETWEEN " + r.P(FromCOA) + " AND " + r.P(ToCOA) + " AND " + r.Cond(PeriodExpression, PerobjList)
                 + (by == "" ? "" : " GROUP BY " + by) + (Activityonly ? " HAVING TOTAL(ACTUAL) <> 0" : "") + (by == "" ? "" : " ORDER BY " + by));
         }
