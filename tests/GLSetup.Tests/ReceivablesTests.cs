@@ -114,9 +114,9 @@ namespace GLSetup.Tests
 
             Bill("INV2", new DateTime(2026, 3, 5), true, 250);
             object[] args = { "C1", new DateTime(2026, 2, 1) };
-            IEnvelope ledger = new CustomerLedger_BL().ARCustomerLedger("CS_CODE = @0 AND VM_DT >= @1", args, "CS_CODE = @0 AND VM_DT < @1", args);
-            Assert.Equal(250m, Rows(ledger).Rows.Cast<DataRow>().Single()["VD_DEBIT"]);
-            Assert.Equal(1000m, Convert.ToDecimal(((DataTable)ledger.GetDetail()).Rows[0]["OPENING"]));
+            DataRow ledger = Rows(new CustomerLedger_BL().ARCustomerLedger("VD_ACC_CODE = @0 AND VM_DT >= @1", args, "VD_ACC_CODE = @0 AND VM_DT < @1", args))
+                .Rows.Cast<DataRow>().Single();
+            Assert.Equal("Ali Stores 250 1000 1250", ledger["CS_TITLE"] + " " + ledger["VD_DEBIT"] + " " + ledger["OPENING"] + " " + ledger["BALANCE"]);
         }
 
         [Fact]
