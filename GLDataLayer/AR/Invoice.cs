@@ -116,7 +116,7 @@ namespace GLDataLayer.AR
 
         public int InsertVchrTrack(IEnvelope _envelope)
         {
-            return SqlHelper.Insert("AR_VCHRTRACK", _envelope);
+            return SqlHelper.Insert("GL_VCHRTRACK", _envelope);
         }
 
         public int DeleteInvoiceMaster(string id, string companyCode, string siteCode, string year, decimal period)

@@ -137,6 +137,8 @@ namespace GLSetup.Tests
             Assert.Equal("4002", Rows(inv.GetProductGLAcc("P2")).Rows[0]["PRD_ACC_CODE"]);
             Assert.Equal(2, inv.DeleteInvoiceDetail("INV1", "01", "01", "2026", 1));
             Assert.Equal(1, inv.DeleteInvoiceMaster("INV1", "01", "01", "2026", 1));
+            Assert.Equal(1, inv.InsertVchrTrack(Env(Trk, P(5, "INV2", "JV", "7"))));
+            Assert.Equal("7", inv.GetVoucherNo("INV2", "01", "01", "2026", 1));
             New_Invoice ni = new New_Invoice();
             Assert.Equal("INV2", Rows(ni.GetInvoiceMaster("", null)).Rows.Cast<DataRow>().Single()["IM_NO"]);
             Assert.Equal(100m, Rows(ni.GetInvoiceDetail("ID_NO = @0", A("INV2"))).Rows[0]["ID_AMOUNT"]);
@@ -230,7 +232,7 @@ namespace GLSetup.Tests
             Bill("INV2", new DateTime(2026, 3, 20), true, 250);
             Bill("INV3", new DateTime(2026, 4, 5), true, 70);
             DataRow age = Rows(new CustomerAgeAnalysis_BL().Customer_AgeAnalysis("CS_CODE = @0", A("C1"), "2026-03-31")).Rows[0];
-            Assert.Equal(new[] { 250m, 0m, 1000m, 0m, 1250m }, new[] { "AGE_0_30", "AGE_31_60", "AGE_61_90", "AGE_OVER_90", "BALANCE" }
+            Assert.Equal(new[] { 250m, 0m, 1000m, 0m, 1250m }, new[] { "DAYS_0_30", "DAYS_31_60", "DAYS_61_90", "DAYS_OVER_90", "BALANCE" }
                 .Select(c => Convert.ToDecimal(age[c])));
         }
 

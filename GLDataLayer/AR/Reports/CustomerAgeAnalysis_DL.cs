@@ -5,18 +5,19 @@ using iSherp_Core.AR.Reports.MainReports;
 namespace GLDataLayer.AR.Reports.MainReports
 {
     /// <summary>
-    /// Customers' open amounts on date Dt (yyyy-MM-dd) by the age of their voucher: AGE_0_30, AGE_31_60,
-    /// AGE_61_90 and AGE_OVER_90 days, and BALANCE, over the posted lines up to Dt that the expression picks.
+    /// Each customer's open amount (what its lines leave after knock-off) on date Dt (yyyy-MM-dd), BALANCE, and by
+    /// the age in days of the lines' vouchers, over the posted lines up to Dt that the expression picks.
     /// </summary>
     public class CustomerAgeAnalysis_DL : IDBCustomerAgeAnalysis
     {
+        static readonly string[] Buckets = { "DAYS_0_30", "DAYS_31_60", "DAYS_61_90", "DAYS_OVER_90" };
+
         public IEnvelope Customer_AgeAnalysis(string SearchExp, object[] ledObjList, string Dt)
         {
-            return SqlHelper.Query("AGE", "SELECT CS_CODE, CS_TITLE, SUM(CASE WHEN AGE <= 30 THEN VD_OPEN ELSE 0 END) AS AGE_0_30, "
-                + "SUM(CASE WHEN AGE > 30 AND AGE <= 60 THEN VD_OPEN ELSE 0 END) AS AGE_31_60, SUM(CASE WHEN AGE > 60 AND AGE <= 90 THEN VD_OPEN ELSE 0 END) "
-                + "AS AGE_61_90, SUM(CASE WHEN AGE > 90 THEN VD_OPEN ELSE 0 END) AS AGE_OVER_90, SUM(VD_OPEN) AS BALANCE FROM (SELECT *, julianday(@"
-                + ledObjList.Length + ") - julianday(date(VM_DT)) AS AGE FROM " + Receivables.Lines + ")" + Receivables.Where("CS_TYPE = 'C' AND AGE >= 0", SearchExp)
-                + " GROUP BY CS_CODE ORDER BY CS_CODE", ledObjList.Concat(new object[] { Dt }).ToArray());
+            return SqlHelper.Query("GL_VCHRDETAIL", "SELECT CS_CODE, CS_TITLE, TOTAL(VD_OPEN) AS BALANCE"
+                + string.Concat(Buckets.Select((b, i) => ", TOTAL(CASE WHEN MIN(3, (AGE - 1) / 30) = " + i + " THEN VD_OPEN END) AS " + b))
+                + " FROM (SELECT *, CAST(julianday(@" + ledObjList.Length + ") - julianday(date(VM_DT)) AS INTEGER) AS AGE FROM " + Receivables.Lines + ")"
+                + Receivables.Where("CS_TYPE = 'C' AND AGE >= 0", SearchExp) + " GROUP BY CS_CODE ORDER BY CS_CODE", ledObjList.Concat(new object[] { Dt }).ToArray());
         }
     }
 }
