@@ -10,7 +10,7 @@ namespace GLDataLayer
     /// line (TK_SR_..., its voucher type TK_VCHR_TYPE) set off against a credit line (TK_TGT_...) by TK_AMOUNT. Posting adds
     /// the amounts to both lines' VD_SETOFF_AMT; what is left of a line stays open.
     /// </summary>
-    public class KnockOff_DL : IDBKNOCKOFF
+    public class KnockOff_DL : IDBKNOCKOFF, syveVia_Core.GL.IDBKNOCKOFF
     {
         static readonly string[] Keys = { "TK_CO_CODE", "TK_TYPE", "TK_NO" };
 
@@ -112,6 +112,11 @@ namespace GLDataLayer
         {
             return SqlHelper.Query("GL_TRACKKNOCKOFF", "SELECT * FROM GL_TRACKKNOCKOFF" + SqlHelper.Where(SearchExpres) + " ORDER BY TK_CO_CODE, TK_TYPE, TK_NO",
                 objList ?? new object[0]);
+        }
+
+        syveVia_Core.IEnvelope syveVia_Core.GL.IDBKNOCKOFF.KnockOffAmountTracking(string SearchExpres, object[] objList)
+        {
+            return (syveVia_Core.IEnvelope)KnockOffAmountTracking(SearchExpres, objList);
         }
     }
 }
