@@ -27,7 +27,7 @@ namespace GLDataLayer.Reports
         static readonly string Voucher = Same("VM_", "VD_", "CO_CODE", "SITE_CODE", "VCHR_TYPE", "YEAR", "PER", "NO");
 
         /// <summary>The lines of live posted vouchers on supplier accounts (GL_CUSTSUPP, CS_TYPE 'S'), with date and supplier.</summary>
-        internal static readonly string SupplierLines = "(SELECT d.*, VM_DT, VM_DESC, CS_TITLE FROM GL_VCHRDETAIL d JOIN GL_VCHRMASTER ON " + Voucher
+        internal static readonly string SupplierLines = "(SELECT GL_VCHRDETAIL.*, VM_DT, VM_DESC, CS_TITLE FROM " + Ledger.Lines
             + " JOIN GL_CUSTSUPP ON CS_CO_CODE = VD_CO_CODE AND CS_CODE = VD_ACC_CODE WHERE VD_CO_CODE = @0 AND CS_TYPE = 'S' "
             + "AND VM_DELETED = '0' AND VM_PST_TAG = '1')";
 

@@ -174,9 +174,13 @@ namespace GLSetup.Tests
         [Fact]
         public void AnalysisWiseReportSumsOpeningAndPeriodLinesByAnalysisCode()
         {
-            SqlHelper.Execute("INSERT INTO GL_VCHRDETAIL (VD_CO_CODE, VD_PER, VD_ACC_CODE, VD_ANA1_CODE, VD_DEBIT, VD_CREDIT) VALUES "
-                + "('01', 1, '1001', 'A', 100, 0), ('01', 2, '1001', 'A', 40.5, 0), ('01', 3, '1001', 'A', 0, 10), "
-                + "('01', 2, '1001', 'B', 0, 7), ('02', 2, '1001', 'A', 999, 0)");
+            SqlHelper.Execute("INSERT INTO GL_VCHRMASTER (VM_CO_CODE, VM_PER, VM_NO, VM_PST_TAG) VALUES "
+                + "('01', 1, '1', '1'), ('01', 2, '1', '1'), ('01', 3, '1', '1'), ('01', 2, '2', '0'), ('02', 2, '1', '1')");
+            SqlHelper.Execute("INSERT INTO GL_VCHRDETAIL (VD_CO_CODE, VD_PER, VD_NO, VD_SEQ, VD_ACC_CODE, VD_ANA1_CODE, VD_DEBIT, VD_CREDIT) VALUES "
+                + "('01', 1, '1', 1, '1001', 'A', 100, 0), ('01', 2, '1', 1, '1001', 'A', 40.5, 0), ('01', 3, '1', 1, '1001', 'A', 0, 10), "
+                + "('01', 2, '1', 2, '1001', 'B', 0, 7), ('01', 2, '2', 1, '1001', 'A', 500, 0), ('02', 2, '1', 1, '1001', 'A', 999, 0)");
+            SqlHelper.Execute("UPDATE GL_VCHRMASTER SET VM_SITE_CODE = '01', VM_VCHR_TYPE = 'JV', VM_YEAR = '2026'; "
+                + "UPDATE GL_VCHRDETAIL SET VD_SITE_CODE = '01', VD_VCHR_TYPE = 'JV', VD_YEAR = '2026'");
             DataTable dt = Rows(new AnalysisWiseReport_BL().GetAnalysisWise_report("VD_PER >= @0", new object[] { 2 }, "VD_PER < @0", new object[] { 2 }));
             Assert.Equal(2, dt.Rows.Count);
             Assert.Equal(new object[] { "A", 100m, 40.5m, 10m }, new[] { dt.Rows[0]["VD_ANA1_CODE"], dt.Rows[0]["OPENING"], dt.Rows[0]["DEBIT"], dt.Rows[0]["CREDIT"] });
