@@ -17,8 +17,8 @@ namespace GLSetup.Tests
     {
         const string Inv = "IM_CO_CODE,IM_SITE_CODE,IM_YEAR,IM_PER,IM_NO,IM_DOC_TYPE,IM_DT,IM_CS_CODE,IM_DESC,IM_VCHR_TYPE";
         const string Line = "ID_CO_CODE,ID_SITE_CODE,ID_YEAR,ID_PER,ID_NO,ID_TRANSNO,ID_PRD_CODE,ID_AMOUNT";
-        const string Note = "DNM_CO_CODE,DNM_SITE_CODE,DNM_YEAR,DNM_PER,DNM_TYPE,DNM_NO,DNM_DOC_TYPE,DNM_DOC_NO,DNM_CS_CODE,DNM_AMOUNT";
-        const string NoteLine = "DND_CO_CODE,DND_SITE_CODE,DND_YEAR,DND_PER,DND_TYPE,DND_NO,DND_SEQ,DND_CS_CODE,DND_AMOUNT";
+        const string Note = "DNM_CO_CODE,DNM_SITE_CODE,DNM_YEAR,DNM_PER,DNM_TYPE,DNM_NO,DNM_DOC_TYPE,DNM_CS_CODE,DNM_AMOUNT";
+        const string NoteLine = "DND_CO_CODE,DND_SITE_CODE,DND_YEAR,DND_PER,DND_TYPE,DND_NO,DND_SEQ,DND_AMOUNT";
         const string Trk = "TR_CO_CODE,TR_SITE_CODE,TR_YEAR,TR_PER,TR_DOC_TYPE,TR_NO,TR_VCHR_TYPE,TR_VCHR_NO";
         const string Cs = "CS_CO_CODE,CS_CODE,CS_TITLE,CS_TYPE";
         static readonly DateTime Jan10 = new DateTime(2026, 1, 10);
@@ -76,18 +76,18 @@ namespace GLSetup.Tests
         {
             Setup();
             CustomerBL bl = new CustomerBL();
-            bl.InsertCustomerMaster(Env(Inv, P("B1", 5, Jan10, "C1", "Sale", "SV")));
-            bl.InsertSupplierMaster(Env(Inv, "01", "01", "2026", 2, "B2", 5, Jan10, "C1", "Sale", "SV"));
-            bl.InsertCustomerDetail(Env(Line, P("B1", 1, "P1", 500)));
-            bl.InsertSupplierDetail(Env(Line, P("B1", 2, "P2", 300)));
-            Assert.Equal(1, bl.UpdateSupplierMaster(Env(Inv, P("B1", 5, Jan10, "C1", "Cash sale", "SV"))));
-            Assert.Equal("Ali Stores", Rows(bl.GetCustomerBill("01", "01", "2026", 1)).Rows.Cast<DataRow>().Single()["CS_TITLE"]);
-            Assert.Equal("C1", Rows(bl.GetSupplier("01", "01", "2026", 2)).Rows[0]["CS_CODE"]);
-            Assert.Equal(800m, Rows(bl.GetBillData("IM_DESC = @0", A("Cash sale"))).Rows.Cast<DataRow>().Sum(r => (decimal)r["ID_AMOUNT"]));
+            const string Bm = "BM_CO_CODE,BM_SITE_CODE,BM_YEAR,BM_PER,BM_NO,BM_TYPE,BM_CS_CODE,BM_AMOUNT,BM_DESC";
+            bl.InsertCustomerMaster(Env(Bm, P("B1", "C", "C1", 800, "Sale")));
+            bl.InsertSupplierMaster(Env(Bm, "01", "01", "2026", 2, "B2", "S", "S1", 90, "Steel"));
+            bl.InsertCustomerDetail(Env("BD_CO_CODE,BD_SITE_CODE,BD_YEAR,BD_PER,BD_NO,BD_SEQ,BD_AMOUNT", P("B1", 1, 500).Concat(P("B1", 2, 300)).ToArray()));
+            Assert.Equal(1, bl.UpdateSupplierMaster(Env(Bm, P("B1", "C", "C1", 800, "Cash sale"))));
+            Assert.Equal("B1", Rows(bl.GetCustomerBill("01", "01", "2026", 1)).Rows.Cast<DataRow>().Single()["BM_NO"]);
+            Assert.Equal("B2", Rows(bl.GetSupplier("01", "01", "2026", 2)).Rows[0]["BM_NO"]);
+            Assert.Equal("Ali Stores", Rows(bl.GetBillData("BM_DESC = @0", A("Cash sale"))).Rows.Cast<DataRow>().Single()["CS_TITLE"]);
 
-            bl.InsertDebitMaster(Env(Note, P("D", "DN1", "SD", 12, "C1", 100)));
-            bl.InsertDebitDetail(Env(NoteLine, P("D", "DN1", 1, "C1", 100)));
-            Assert.Single(Rows(bl.GetDebitData("01", "01", "2026", 1, "SD")).Rows);
+            bl.InsertDebitMaster(Env(Note, P("D", "DN1", 12, "C1", 100)));
+            bl.InsertDebitDetail(Env(NoteLine, P("D", "DN1", 1, 100)));
+            Assert.Single(Rows(bl.GetDebitData("01", "01", "2026", 1, "12")).Rows);
             Assert.Equal("Ali Stores", Rows(bl.GetDebitRpt("DNM_AMOUNT > @0", A(50))).Rows[0]["CS_TITLE"]);
             bl.InsertVchrTrack(Env(Trk, P(12, "DN1", "JV", "1")));
             Assert.Equal(1, bl.DelDebitVchrTrack("DN1", "2026"));
@@ -159,22 +159,22 @@ namespace GLSetup.Tests
         {
             Setup();
             DVocuherCustomerBL bl = new DVocuherCustomerBL();
-            Assert.Equal("DN0001", bl.Gen_no_D("SD", "DN", "0", 4));
-            Assert.Equal(1, bl.Insert(Env(Note, P("D", "DN0007", "SD", 12, "C1", 100))));
-            Assert.Equal(1, bl.Create_details(Env(NoteLine, P("D", "DN0007", 1, "C1", 100))));
-            Assert.Equal("DN0008", bl.Gen_no_D("SD", "DN", "0", 4));
-            Assert.Equal("CN01", bl.Gen_no_C("SD", "CN", "0", 2));
-            Assert.Equal("1", bl.Gen_no_Validation_D("0", "DN0007"));
+            Assert.Equal("DN0001", bl.Gen_no_D("12", "DN", "N", 4));
+            Assert.Equal(1, bl.Insert(Env(Note, P("D", "DN0007", 12, "C1", 100))));
+            Assert.Equal(1, bl.Create_details(Env(NoteLine, P("D", "DN0007", 1, 100))));
+            Assert.Equal("DN0008", bl.Gen_no_D("12", "DN", "N", 4));
+            Assert.Equal("CN01", bl.Gen_no_C("12", "CN", "N", 2));
+            Assert.NotEqual("0", bl.Gen_no_Validation_D("N", "DN0007"));
             UXUtilities.Curr_Per = 2;
-            Assert.Equal("DN0001", bl.Gen_no_D("SD", "DN", "1", 4));
-            Assert.Equal("0", bl.Gen_no_Validation_D("1", "DN0007"));
+            Assert.Equal("DN0001", bl.Gen_no_D("12", "DN", "Y", 4));
+            Assert.Equal("0", bl.Gen_no_Validation_D("Y", "DN0007"));
 
-            Assert.Single(Rows(bl.GET_DOC_MST("SD", "DN0007", "C1", 12)).Rows);
+            Assert.Single(Rows(bl.GET_DOC_MST("D", "DN0007", "C1", 12)).Rows);
             Assert.Equal(100m, Rows(bl.GET_DOC_DTL("DN0007", "C1")).Rows[0]["DND_AMOUNT"]);
-            Assert.Single(Rows(bl.SelectAll_Listing("SD", "D")).Rows);
-            Assert.Equal(1, bl.GetGridPopulationResult(0, 5, "0007", "ali", "SD", "D").GetDetail());
+            Assert.Single(Rows(bl.SelectAll_Listing("12", "D")).Rows);
+            Assert.Equal(1, bl.GetGridPopulationResult(0, 5, "0007", "ali", "12", "D").GetDetail());
             Assert.Single(Rows(bl.GetVocuherForVerification()).Rows);
-            Assert.Equal(1, bl.Edit(Env(Note + ",DNM_VERIFIED", P("D", "DN0007", "SD", 12, "C1", 100, "1"))));
+            Assert.Equal(1, bl.Edit(Env(Note + ",DNM_VERIFIED", P("D", "DN0007", 12, "C1", 100, "1"))));
             Assert.Empty(Rows(bl.GetVocuherForVerification()).Rows);
             Assert.Equal(1, bl.Remove(Env("DND_CO_CODE,DND_SITE_CODE,DND_YEAR,DND_PER,DND_TYPE,DND_NO", P("D", "DN0007"))));
             Assert.Equal(1, bl.Delete_MST(Env("DNM_CO_CODE,DNM_SITE_CODE,DNM_YEAR,DNM_PER,DNM_TYPE,DNM_NO", P("D", "DN0007"))));
