@@ -258,16 +258,12 @@ CREATE TABLE IF NOT EXISTS AP_TAXCHALLANBANK (TCB_CO_CODE TEXT, TCB_TCH_CODE TEX
 
 -- Receivables (issue 16)
 -- Customers are GL_CUSTSUPP rows of CS_TYPE 'C', each its own account in the ledger; their bills and debit and credit
--- notes are the payables' (AP_BILLMST, AP_DNMASTER; DNM_VERIFIED '1' once a note is verified), and VD_SETOFF_AMT is what
--- knock-off has set off on a line. Invoices of a document type (AP_DOCTYPE) and their lines; posting an invoice writes
--- its voucher into the ledger and names it in GL_VCHRTRACK.
+-- notes are the payables' (AP_BILLMST, AP_DNMASTER; DNM_VERIFIED '1' once a note is verified), their knock-off the
+-- ledger's (GL_TRACKKNOCKOFF, VD_SETOFF_AMT). Invoices of a document type (AP_DOCTYPE) and their lines; posting an
+-- invoice writes its voucher into the ledger and names it in GL_VCHRTRACK.
 CREATE TABLE IF NOT EXISTS AR_INVMASTER (IM_CO_CODE TEXT, IM_SITE_CODE TEXT, IM_YEAR TEXT, IM_PER NUMERIC, IM_NO TEXT, IM_DOC_TYPE NUMERIC,
     IM_DT DATE, IM_CS_CODE TEXT, IM_DESC TEXT, IM_VCHR_TYPE TEXT, IM_POSTED TEXT DEFAULT '0', IM_VERIFIED TEXT DEFAULT '0',
     PRIMARY KEY (IM_CO_CODE, IM_SITE_CODE, IM_YEAR, IM_PER, IM_NO));
 CREATE TABLE IF NOT EXISTS AR_INVDETAIL (ID_CO_CODE TEXT, ID_SITE_CODE TEXT, ID_YEAR TEXT, ID_PER NUMERIC, ID_NO TEXT, ID_TRANSNO NUMERIC,
     ID_PRD_CODE TEXT, ID_DESC TEXT, ID_AMOUNT NUMERIC, PRIMARY KEY (ID_CO_CODE, ID_SITE_CODE, ID_YEAR, ID_PER, ID_NO, ID_TRANSNO));
--- Knock-offs: a row for each ledger line (voucher key and VD_SEQ) that a knock-off sets off, with the amount.
-CREATE TABLE IF NOT EXISTS AR_KNOCKOFF (KO_CO_CODE TEXT, KO_SITE_CODE TEXT, KO_CODE TEXT, KO_SEQ INTEGER, KO_DT DATE, KO_CS_CODE TEXT,
-    KO_YEAR TEXT, KO_PER NUMERIC, KO_VCHR_TYPE TEXT, KO_VCHR_NO TEXT, KO_VD_SEQ INTEGER, KO_AMOUNT NUMERIC, KO_POSTED TEXT DEFAULT '0',
-    PRIMARY KEY (KO_CO_CODE, KO_CODE, KO_SEQ));
 CREATE TABLE IF NOT EXISTS AR_PSTDTDCHQ (RPC_CO_CODE TEXT, RPC_CODE TEXT, RPC_TITLE TEXT, PRIMARY KEY (RPC_CO_CODE, RPC_CODE));

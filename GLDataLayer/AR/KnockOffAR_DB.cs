@@ -1,4 +1,4 @@
-using System.Data;
+using GLDataLayer.AP;
 using syveVia_01;
 using syveVia_Core;
 using syveVia_Core.AR;
@@ -6,15 +6,21 @@ using syveVia_Core.AR;
 namespace GLDataLayer.AR
 {
     /// <summary>
-    /// Receivables knock-off. A knock-off (AR_KNOCKOFF, code KO_CODE, a row KO_SEQ per voucher line it
-    /// sets off) records amounts set off between a customer's debit and credit lines in the ledger; the
-    /// amount set off on each line is kept on the line itself (GL_VCHRDETAIL.VD_SETOFF_AMT).
+    /// The receivables' knock-off: the general ledger's (GL_TRACKKNOCKOFF, through the payables' Knockoff_DL), over the
+    /// open lines of a customer's account; the amount set off on a line is kept on it (VD_SETOFF_AMT).
     /// </summary>
     public class KnockOffAR_DB : IDBKnockOffAR
     {
+        static readonly Knockoff_DL Ap = new Knockoff_DL();
+
+        /// <summary>Rewrites the knock-offs that the rows name (TK_CO_CODE, TK_TYPE, TK_NO) with the rows, together.</summary>
         public int Update(IEnvelope _envelope)
         {
-            return SqlHelper.Update("AR_KNOCKOFF", _envelope, "KO_CO_CODE", "KO_CODE", "KO_SEQ");
+            return SqlHelper.Transaction(() =>
+            {
+                Ap.Delete(_envelope);
+                return Ap.Create(_envelope);
+            });
         }
 
         /// <summary>The lines of voucher is_SrcVchrNo (type as_doctype) that source document is_Src_DocNo (type ls_SrcDocType) posted.</summary>
@@ -27,25 +33,25 @@ namespace GLDataLayer.AR
 
         public IEnvelope SelectAll(IEnvelope _envelope)
         {
-            return SqlHelper.Query("AR_KNOCKOFF", "SELECT * FROM AR_KNOCKOFF WHERE KO_CO_CODE = @0 ORDER BY KO_CODE, KO_SEQ", UXUtilities.CompanyCode);
+            return Ap.SelectAll(_envelope);
         }
 
         public IEnvelope SelectByID(IEnvelope _envelope)
         {
-            return SqlHelper.Find("AR_KNOCKOFF", _envelope, "KO_CO_CODE", "KO_CODE");
+            return Ap.SelectByID(_envelope);
         }
 
         public int Create(IEnvelope _envelope)
         {
-            return SqlHelper.Insert("AR_KNOCKOFF", _envelope);
+            return Ap.Create(_envelope);
         }
 
         public int Delete(IEnvelope _envelope)
         {
-            return SqlHelper.Delete("AR_KNOCKOFF", _envelope, "KO_CO_CODE", "KO_CODE");
+            return Ap.Delete(_envelope);
         }
 
-        /// <summary>The current company's posted credit lines of the party, in the currency, that are still open.</summary>
+        /// <summary>The current company's posted credit lines of the party (of kind cst_type), in the currency, that are still open (VD_OPEN).</summary>
         public IEnvelope CreditSideData(string curr_Code, string cust_code, string cst_type)
         {
             return Side("VD_CREDIT", curr_Code, cust_code, cst_type);
@@ -56,58 +62,52 @@ namespace GLDataLayer.AR
             return Side("VD_DEBIT", curr_Code, cust_code, cst_type);
         }
 
-        /// <summary>Moves the line's set-off from an_setoffamtOld to ai_setoffamt.</summary>
+        /// <summary>
+        /// Moves the set-off of line ai_transno of voucher as_no (type as_doctype_code), on the debit side when as_doctype
+        /// is "D" else the credit, from an_setoffamtOld to ai_setoffamt. The ledger keeps no branch.
+        /// </summary>
         public int UpdateVchrDetail(string gs_CompanyCode, string as_year, int ai_period, string as_no, int ai_transno, string as_doctype, decimal ai_setoffamt, string as_doctype_code, string gs_branchcode, string gs_sitecode, decimal an_setoffamtOld)
         {
-            return SetOff(ai_setoffamt - an_setoffamtOld, gs_CompanyCode, gs_sitecode, as_year, ai_period, as_no, ai_transno, as_doctype);
+            return SetOff(ai_setoffamt - an_setoffamtOld, gs_CompanyCode, as_year, ai_period, as_no, ai_transno, as_doctype, as_doctype_code, gs_sitecode);
         }
 
         /// <summary>Undoes UpdateVchrDetail with the same arguments: the line's set-off goes back from ai_setoffamt to an_setoffamtOld.</summary>
         public int ReversUpdateVchrDetail(string gs_CompanyCode, string as_year, int ai_period, string as_no, int ai_transno, string as_doctype, decimal ai_setoffamt, string as_doctype_code, string gs_branchcode, string gs_sitecode, decimal an_setoffamtOld)
         {
-            return SetOff(an_setoffamtOld - ai_setoffamt, gs_CompanyCode, gs_sitecode, as_year, ai_period, as_no, ai_transno, as_doctype);
+            return SetOff(an_setoffamtOld - ai_setoffamt, gs_CompanyCode, as_year, ai_period, as_no, ai_transno, as_doctype, as_doctype_code, gs_sitecode);
         }
 
-        /// <summary>Marks the knock-off of the first row posted.</summary>
+        /// <summary>Posts the knock-offs named: their amounts go onto their lines' set-off.</summary>
         public int Posting(IEnvelope _envelope)
         {
-            DataRow r = SqlHelper.Rows(_envelope).Rows[0];
-            return SqlHelper.Execute("UPDATE AR_KNOCKOFF SET KO_POSTED = '1' WHERE KO_CO_CODE = @0 AND KO_CODE = @1", r["KO_CO_CODE"], r["KO_CODE"]);
+            return Ap.Posting(_envelope);
         }
 
-        /// <summary>The current company's next free knock-off code.</summary>
         public string GetMaxCode(IEnvelope _envelope)
         {
-            return SqlHelper.NextCode("AR_KNOCKOFF", "KO_CODE", "", "KO_CO_CODE = @0", UXUtilities.CompanyCode);
+            return Ap.GetMaxCode(_envelope);
         }
 
         public IEnvelope KnockOffAmountTracking(string SearchExpres, object[] objList)
         {
-            return SqlHelper.Query("AR_KNOCKOFF", "SELECT * FROM AR_KNOCKOFF" + SqlHelper.Where(SearchExpres) + " ORDER BY KO_CODE, KO_SEQ", objList);
+            syveVia_Core.GL.IDBKNOCKOFF gl = new KnockOff_DL();
+            return gl.KnockOffAmountTracking(SearchExpres, objList);
         }
 
-        /// <summary>
-        /// A page of the current company's knock-offs, a row each, whose code holds Code and customer's title
-        /// holds Title; openitem "1" keeps only those not yet posted.
-        /// </summary>
+        /// <summary>A page of the current company's accounts whose open-item flag is openitem, by code and title.</summary>
         public IEnvelope GetGridPopulationResult(int PageIndex, int PageSize, string Code, string Title, string openitem)
         {
-            return SqlHelper.Page("AR_KNOCKOFF", "SELECT KO_CODE, KO_DT, KO_CS_CODE, CS_TITLE, KO_POSTED FROM " + Receivables.WithTitle("AR_KNOCKOFF", "KO_")
-                + " WHERE KO_CO_CODE = @0 AND instr(lower(KO_CODE), lower(@1)) > 0 AND instr(lower(IFNULL(CS_TITLE, '')), lower(@2)) > 0 "
-                + "AND (@3 IS NOT '1' OR IFNULL(KO_POSTED, '0') = '0') GROUP BY KO_CODE ORDER BY KO_CODE",
-                PageIndex, PageSize, UXUtilities.CompanyCode, Code ?? "", Title ?? "", openitem);
+            return Ap.GetGridPopulationResult(PageIndex, PageSize, Code, Title, openitem);
         }
 
-        /// <summary>The current company's calendar period, with its dates, that a bill's date must fall in.</summary>
         public IEnvelope TimeAndDateValidation(decimal ld_billPeriod, string ls_billyear)
         {
-            return SqlHelper.Query("GL_CALPERIOD", "SELECT * FROM GL_CALPERIOD WHERE CP_CO_CODE = @0 AND CP_YEAR = @1 AND CP_PER = @2",
-                UXUtilities.CompanyCode, ls_billyear, ld_billPeriod);
+            return Ap.TimeAndDateValidation(ld_billPeriod, ls_billyear);
         }
 
         public bool CheckIfVoucherExist(string Code)
         {
-            return Docs.Any("AR_KNOCKOFF WHERE KO_CO_CODE = @0 AND KO_CODE = @1", UXUtilities.CompanyCode, Code);
+            return Ap.CheckIfVoucherExist(Code);
         }
 
         static IEnvelope Side(string side, string curr, string party, string type)
@@ -116,10 +116,11 @@ namespace GLDataLayer.AR
                 + "AND " + Docs.Curr + " = @3 AND " + side + " > 0 AND VD_OPEN <> 0 ORDER BY VM_DT, VD_NO, VD_SEQ", UXUtilities.CompanyCode, party, type, curr);
         }
 
-        static int SetOff(decimal change, string co, string site, string year, int per, string no, int seq, string type)
+        static int SetOff(decimal change, string co, string year, int per, string no, int seq, string side, string type, string site)
         {
-            return SqlHelper.Execute("UPDATE GL_VCHRDETAIL SET VD_SETOFF_AMT = IFNULL(VD_SETOFF_AMT, 0) + @0 WHERE VD_CO_CODE = @1 AND VD_SITE_CODE = @2 AND VD_YEAR = @3 "
-                + "AND VD_PER = @4 AND VD_NO = @5 AND VD_SEQ = @6 AND VD_VCHR_TYPE = @7", change, co, site, year, per, no, seq, type);
+            return SqlHelper.Execute("UPDATE GL_VCHRDETAIL SET VD_SETOFF_AMT = IFNULL(VD_SETOFF_AMT, 0) + @0 WHERE VD_CO_CODE = @1 AND VD_YEAR = @2 AND VD_PER = @3 "
+                + "AND VD_NO = @4 AND VD_SEQ = @5 AND (CASE @6 WHEN 'D' THEN VD_DEBIT ELSE VD_CREDIT END) > 0 AND VD_VCHR_TYPE = @7 AND VD_SITE_CODE = @8",
+                change, co, year, per, no, seq, side, type, site);
         }
     }
 }

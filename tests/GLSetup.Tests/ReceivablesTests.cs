@@ -182,26 +182,26 @@ namespace GLSetup.Tests
         }
 
         [Fact]
-        public void KnockOffsAreCodedSavedPagedAndPosted()
+        public void KnockOffsAreNumberedSavedFoundAndRemoved()
         {
-            Setup();
+            SqlHelper.Execute("INSERT INTO GL_COA (COA_CO_CODE, COA_CODE, COA_TITLE, COA_OPEN_ITEM) VALUES ('01', 'C1', 'Ali Stores', '1'), ('01', '4001', 'Sales', '0')");
+            SqlHelper.Execute("INSERT INTO GL_CALPERIOD (CP_CO_CODE, CP_YEAR, CP_PER, CP_END_DATE) VALUES ('01', '2026', 2, '2026-02-28')");
             KnockOffAR_BL bl = new KnockOffAR_BL();
-            const string Ko = "KO_CO_CODE,KO_CODE,KO_SEQ,KO_CS_CODE,KO_VCHR_TYPE,KO_AMOUNT";
-            Assert.Equal("1", bl.GetMaxCode(null));
-            Assert.Equal(2, bl.Insert(Env(Ko, "01", "1", 1, "C1", "SV", 400, "01", "1", 2, "C1", "CR", 400)));
+            const string Tk = "TK_CO_CODE,TK_TYPE,TK_NO,TK_AMOUNT";
+            Assert.Equal("1", bl.GetMaxCode(Env(Tk, "01", "AR", null, null)));
+            Assert.Equal(1, bl.Insert(Env(Tk, "01", "AR", 1, 5)));
+            Assert.Equal(1, bl.Edit(Env(Tk, "01", "AR", 1, 7)));
+            Assert.Equal(7m, Rows(bl.GetByID(Env(Tk, "01", "AR", 1, null))).Rows.Cast<DataRow>().Single()["TK_AMOUNT"]);
             Assert.True(bl.CheckIfVoucherExist("1"));
-            Assert.Equal(2, Rows(bl.GetByID(Env("KO_CO_CODE,KO_CODE", "01", "1"))).Rows.Count);
-            Assert.Equal(400m, Rows(bl.KnockOffAmountTracking("KO_VCHR_TYPE = @0", A("CR"))).Rows[0]["KO_AMOUNT"]);
-            Assert.Equal(1, bl.GetGridPopulationResult(0, 5, "", "ali", "1").GetDetail());
-            Assert.Equal(2, bl.Posting(Env("KO_CO_CODE,KO_CODE", "01", "1")));
-            Assert.Equal(0, bl.GetGridPopulationResult(0, 5, "", "ali", "1").GetDetail());
-            Assert.Equal(1, bl.GetGridPopulationResult(0, 5, "", "", "0").GetDetail());
-            Assert.Equal(2, bl.Remove(Env("KO_CO_CODE,KO_CODE", "01", "1")));
-            Assert.False(bl.CheckIfVoucherExist("1"));
+            Assert.Single(Rows(bl.KnockOffAmountTracking("TK_TYPE = @0", A("AR"))).Rows);
+            Assert.Equal("C1", Rows(bl.GetGridPopulationResult(0, 5, "", "ali", "1")).Rows.Cast<DataRow>().Single()["COA_CODE"]);
+            Assert.Equal(new DateTime(2026, 2, 28), Rows(bl.TimeAndDateValidation(2, "2026")).Rows[0]["CP_END_DATE"]);
+            Assert.Equal(1, bl.Remove(Env(Tk, "01", "AR", 1, null)));
+            Assert.Empty(Rows(bl.GetAll(null)).Rows);
         }
 
         [Fact]
-        public void KnockOffLeavesTheRemainderOpenAndCanBeReversed()
+        public void KnockOffLeavesTheRemainderOpenAndASetOffCanBeMovedAndReversed()
         {
             Setup();
             Invoice inv = Bill("INV1", Jan10, true, 600, 400);
@@ -211,16 +211,20 @@ namespace GLSetup.Tests
                 P("CR", "1", 1, "1001", 400, 0).Concat(P("CR", "1", 2, "C1", 0, 400)).ToArray()));
             KnockOffAR_BL bl = new KnockOffAR_BL();
             Assert.Equal(400m, Rows(bl.CreditSideData("PKR", "C1", "C")).Rows.Cast<DataRow>().Single()["VD_CREDIT"]);
-
-            Assert.Equal(1, bl.UpdateVchrDetail("01", "2026", 1, "1", 1, "SV", 400, "", "", "01", 0));
-            Assert.Equal(1, bl.UpdateVchrDetail("01", "2026", 1, "1", 2, "CR", 400, "", "", "01", 0));
+            Assert.Empty(Rows(bl.CreditSideData("PKR", "C1", "S")).Rows);
+            bl.Insert(Env("TK_CO_CODE,TK_TYPE,TK_NO,TK_VCHR_TYPE,TK_SR_YEAR,TK_SR_PER,TK_SR_VCHR_NO,TK_SR_SEQ,TK_TGT_VCHR_TYPE,TK_TGT_YEAR,TK_TGT_PER,"
+                + "TK_TGT_VCHR_NO,TK_TGT_SEQ,TK_AMOUNT", "01", "AR", 1, "SV", "2026", 1, "1", 1, "CR", "2026", 1, "1", 2, 400));
+            Assert.Equal(1, bl.Posting(Env("TK_CO_CODE,TK_TYPE,TK_NO", "01", "AR", 1)));
             Assert.Equal(600m, Convert.ToDecimal(Rows(bl.DebitSideData("PKR", "C1", "C")).Rows.Cast<DataRow>().Single()["VD_OPEN"]));
             Assert.Empty(Rows(bl.CreditSideData("PKR", "C1", "C")).Rows);
             Assert.Equal(400m, inv.GetSetOffAmount("INV1", "01", "01", "2026", 1));
             Assert.Equal(1L, Rows(inv.GetKnockedOffCount("TR_NO = @0", A("INV1"))).Rows[0]["KNOCKED_OFF"]);
             Assert.Equal(3, Rows(bl.Getvchrinfo("01", "01", "2026", 1, "INV1", "1", "5", "SV")).Rows.Count);
 
-            Assert.Equal(1, bl.ReversUpdateVchrDetail("01", "2026", 1, "1", 1, "SV", 400, "", "", "01", 0));
+            Assert.Equal(1, bl.UpdateVchrDetail("01", "2026", 1, "1", 1, "D", 450, "SV", "", "01", 400));
+            Assert.Equal(0, bl.UpdateVchrDetail("01", "2026", 1, "1", 1, "C", 450, "SV", "", "01", 400));
+            Assert.Equal(550m, Convert.ToDecimal(Rows(bl.DebitSideData("PKR", "C1", "C")).Rows[0]["VD_OPEN"]));
+            Assert.Equal(1, bl.ReversUpdateVchrDetail("01", "2026", 1, "1", 1, "D", 450, "SV", "", "01", 0));
             Assert.Equal(1000m, Convert.ToDecimal(Rows(bl.DebitSideData("PKR", "C1", "C")).Rows[0]["VD_OPEN"]));
         }
 
