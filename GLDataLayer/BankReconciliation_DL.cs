@@ -44,7 +44,7 @@ namespace GLDataLayer
         public IEnvelope GetVouchersForReconciliation(string acc_code, string cocode, string year, string Curr_code, string recon_tag,
             string Fromsite, string Tosite, string FrCostCntr, string ToCostCntr, DateTime FrDate, DateTime ToDate, int per)
         {
-            return SqlHelper.Query("GL_VCHRDETAIL", "SELECT GL_VCHRDETAIL.*, VM_DT, VM_DESC FROM " + Docs.Lines + " WHERE VD_ACC_CODE = @0 AND VD_CO_CODE = @1 "
+            return SqlHelper.Query("GL_VCHRDETAIL", "SELECT GL_VCHRDETAIL.*, VM_DT, VM_DESC FROM " + Ledger.Lines + " WHERE VD_ACC_CODE = @0 AND VD_CO_CODE = @1 "
                 + "AND VD_YEAR = @2 AND " + Docs.Curr + " = @3 AND IFNULL(VD_RECON_TAG, '0') = @4 AND VD_SITE_CODE BETWEEN @5 AND @6 AND IFNULL(VD_CC_CODE, '') BETWEEN @7 AND @8 "
                 + "AND VM_DT BETWEEN @9 AND @10 AND VD_PER <= @11 AND VM_DELETED = '0' AND VM_PST_TAG = '1' ORDER BY VM_DT, VD_NO, VD_SEQ",
                 acc_code, cocode, year, Curr_code, recon_tag, Fromsite, Tosite, FrCostCntr, ToCostCntr, FrDate, ToDate, per);

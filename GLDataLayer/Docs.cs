@@ -11,12 +11,6 @@ namespace GLDataLayer
     /// </summary>
     static class Docs
     {
-        /// <summary>A line (VD_) of the voucher (VM_).</summary>
-        public static readonly string LineOf = Same("VD_", "VM_", "CO_CODE", "SITE_CODE", "YEAR", "PER", "VCHR_TYPE", "NO");
-
-        /// <summary>The lines of vouchers, each with its header.</summary>
-        public static readonly string Lines = "GL_VCHRDETAIL JOIN GL_VCHRMASTER ON " + LineOf;
-
         /// <summary>A line's currency: its own, else the base currency of its company and site.</summary>
         public const string Curr = "IFNULL(VD_FC_CODE, (SELECT PAR_BASE_CURR FROM GL_PARAMETER WHERE PAR_CO_CODE = VD_CO_CODE AND PAR_SITE_CODE = VD_SITE_CODE))";
 
@@ -73,7 +67,7 @@ namespace GLDataLayer
         /// <summary>Moves the vouchers that cond (over GL_VCHRMASTER) picks, with their lines, to the deleted-voucher data.</summary>
         public static int DropVouchers(string cond, params object[] args)
         {
-            string lines = " FROM GL_VCHRDETAIL WHERE EXISTS (SELECT 1 FROM GL_VCHRMASTER WHERE " + cond + " AND " + LineOf + ")";
+            string lines = " FROM GL_VCHRDETAIL WHERE EXISTS (SELECT 1 FROM GL_VCHRMASTER WHERE " + cond + " AND " + Ledger.On + ")";
             return SqlHelper.Transaction(() =>
             {
                 SqlHelper.Execute("INSERT OR REPLACE INTO GL_DELVCHRDETAIL SELECT *" + lines, args);

@@ -59,7 +59,7 @@ namespace GLDataLayer
         static IEnvelope Open(string side, params object[] args)
         {
             string open = side + " - IFNULL(VD_SETOFF_AMT, 0)";
-            return SqlHelper.Query("GL_VCHRDETAIL", "SELECT GL_VCHRDETAIL.*, VM_DT, CAST(" + open + " AS REAL) AS VD_OPEN FROM " + Docs.Lines + " WHERE VD_ACC_CODE = @0 AND "
+            return SqlHelper.Query("GL_VCHRDETAIL", "SELECT GL_VCHRDETAIL.*, VM_DT, CAST(" + open + " AS REAL) AS VD_OPEN FROM " + Ledger.Lines + " WHERE VD_ACC_CODE = @0 AND "
                 + Docs.Curr + " = @1 AND IFNULL(VD_CC_CODE, '') BETWEEN @2 AND @3 AND VD_CO_CODE = @4 AND VD_SITE_CODE = @5 AND VM_PST_TAG = @6 "
                 + "AND VM_VERIFIED = @7 AND VM_DELETED = '0' AND " + open + " > 0 ORDER BY VM_DT, VD_NO, VD_SEQ", args);
         }

@@ -13,9 +13,12 @@ namespace GLDataLayer
     /// </summary>
     internal static class Ledger
     {
-        /// <summary>Lines with their voucher's header.</summary>
-        internal const string Lines = "GL_VCHRDETAIL JOIN GL_VCHRMASTER ON VM_CO_CODE = VD_CO_CODE AND VM_SITE_CODE = VD_SITE_CODE "
+        /// <summary>A line (VD_) of the voucher (VM_).</summary>
+        internal const string On = "VM_CO_CODE = VD_CO_CODE AND VM_SITE_CODE = VD_SITE_CODE "
             + "AND VM_VCHR_TYPE = VD_VCHR_TYPE AND VM_YEAR = VD_YEAR AND VM_PER = VD_PER AND VM_NO = VD_NO";
+
+        /// <summary>Lines with their voucher's header.</summary>
+        internal const string Lines = "GL_VCHRDETAIL JOIN GL_VCHRMASTER ON " + On;
 
         static readonly string[] Parts = { "CO_CODE", "YEAR", "PER", "VCHR_TYPE", "NO", "SITE_CODE" };
 

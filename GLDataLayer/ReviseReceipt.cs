@@ -104,7 +104,7 @@ namespace GLDataLayer
         /// <summary>The credits to account v of the company's live posted vouchers dated up to chqDate (any date when null), of cost centre selectedValue (any when empty).</summary>
         public decimal GetTotalCreditAmt(string v, string company, DateTime? chqDate, string selectedValue)
         {
-            return Convert.ToDecimal(SqlHelper.Scalar("SELECT IFNULL(SUM(VD_CREDIT), 0) FROM " + Docs.Lines + " WHERE VD_ACC_CODE = @0 AND VD_CO_CODE = @1 "
+            return Convert.ToDecimal(SqlHelper.Scalar("SELECT IFNULL(SUM(VD_CREDIT), 0) FROM " + Ledger.Lines + " WHERE VD_ACC_CODE = @0 AND VD_CO_CODE = @1 "
                 + "AND (@2 IS NULL OR VM_DT <= @2) AND IFNULL(@3, '') IN ('', VD_CC_CODE) AND VM_DELETED = '0' AND VM_PST_TAG = '1'", v, company, chqDate, selectedValue));
         }
 

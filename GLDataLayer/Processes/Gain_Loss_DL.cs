@@ -17,7 +17,7 @@ namespace GLDataLayer.Processes
         static readonly string[] Key = { "VM_CO_CODE", "VM_SITE_CODE", "VM_VCHR_TYPE", "VM_YEAR", "VM_PER", "VM_NO" };
 
         /// <summary>The current company's posted, live lines with their headers' columns.</summary>
-        const string Posted = "SELECT * FROM GL_VCHRDETAIL JOIN GL_VCHRMASTER ON " + ProcessLedger.Join
+        const string Posted = "SELECT * FROM " + Ledger.Lines
             + " WHERE VD_CO_CODE = @0 AND VM_DELETED = '0' AND VM_PST_TAG = '1'";
 
         /// <summary>

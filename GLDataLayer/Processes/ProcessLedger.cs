@@ -3,10 +3,6 @@ namespace GLDataLayer.Processes
     /// <summary>What the period processes share on the ledger (GL_VCHRMASTER and GL_VCHRDETAIL).</summary>
     internal static class ProcessLedger
     {
-        /// <summary>Joins a voucher's lines to its header.</summary>
-        public const string Join = "VM_CO_CODE = VD_CO_CODE AND VM_SITE_CODE = VD_SITE_CODE AND VM_VCHR_TYPE = VD_VCHR_TYPE "
-            + "AND VM_YEAR = VD_YEAR AND VM_PER = VD_PER AND VM_NO = VD_NO";
-
         /// <summary>Picks a voucher's header (p VM_) or lines (VD_) by company, site, type, year, period and number, @0 to @5.</summary>
         public static string Where(string p)
         {

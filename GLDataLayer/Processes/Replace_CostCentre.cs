@@ -22,7 +22,7 @@ namespace GLDataLayer.Processes
         {
             object[] a = (args ?? new object[0]).Concat(new object[] { company, value }).ToArray();
             int n = a.Length - 2;
-            string lines = " FROM GL_VCHRDETAIL JOIN GL_VCHRMASTER ON " + ProcessLedger.Join + " WHERE VD_CO_CODE = @" + n
+            string lines = " FROM " + Ledger.Lines + " WHERE VD_CO_CODE = @" + n
                 + (string.IsNullOrEmpty(where) ? "" : " AND (" + where + ")");
             return column == null ? Convert.ToInt32(SqlHelper.Scalar("SELECT COUNT(*)" + lines, a))
                 : SqlHelper.Execute("UPDATE GL_VCHRDETAIL SET " + column + " = @" + (n + 1) + " WHERE rowid IN (SELECT GL_VCHRDETAIL.rowid" + lines + ")", a);

@@ -95,7 +95,7 @@ namespace GLDataLayer.Processes
         {
             return SqlHelper.Query("GL_VCHRDETAIL", "SELECT VD_ACC_CODE, COA_TITLE, COA_NATURE, SUM(VD_DEBIT) AS VD_DEBIT, SUM(VD_CREDIT) AS VD_CREDIT, "
                 + "SUM(VD_DEBIT - VD_CREDIT) AS BALANCE, SUM(IFNULL(VD_FC_DEBIT, 0)) AS VD_FC_DEBIT, SUM(IFNULL(VD_FC_CREDIT, 0)) AS VD_FC_CREDIT "
-                + "FROM GL_VCHRDETAIL JOIN GL_VCHRMASTER ON " + ProcessLedger.Join + " JOIN GL_COA ON COA_CO_CODE = VD_CO_CODE AND COA_CODE = VD_ACC_CODE "
+                + "FROM " + Ledger.Lines + " JOIN GL_COA ON COA_CO_CODE = VD_CO_CODE AND COA_CODE = VD_ACC_CODE "
                 + "WHERE VD_CO_CODE = @0 AND VD_SITE_CODE = @1 AND VM_PST_TAG = @2 AND COA_NATURE IN (@3, @4) AND VD_YEAR = @5 AND VM_DELETED = '0' "
                 + "AND (IFNULL(@6, '') = '' OR VD_FC_CODE = @6) GROUP BY VD_ACC_CODE ORDER BY VD_ACC_CODE",
                 _companyCode, _siteCode, _postTag, _canature, _canature2, _year, _currcode);

@@ -24,15 +24,13 @@ namespace GLDataLayer.Reports
             return Same("CHQ_", p, "CO_CODE", "YEAR", "BANK_CODE", "VCHR_TYPE", "NO");
         }
 
-        static readonly string Voucher = Same("VM_", "VD_", "CO_CODE", "SITE_CODE", "VCHR_TYPE", "YEAR", "PER", "NO");
-
         /// <summary>The lines of live posted vouchers on supplier accounts (GL_CUSTSUPP, CS_TYPE 'S'), with date and supplier.</summary>
         internal static readonly string SupplierLines = "(SELECT GL_VCHRDETAIL.*, VM_DT, VM_DESC, CS_TITLE FROM " + Ledger.Lines
             + " JOIN GL_CUSTSUPP ON CS_CO_CODE = VD_CO_CODE AND CS_CODE = VD_ACC_CODE WHERE VD_CO_CODE = @0 AND CS_TYPE = 'S' "
             + "AND VM_DELETED = '0' AND VM_PST_TAG = '1')";
 
         /// <summary>Live vouchers that are post-dated cheques, each with its amount (VM_AMOUNT, its lines' debits).</summary>
-        internal static readonly string PostDated = "(SELECT m.*, TOTAL(VD_DEBIT) AS VM_AMOUNT FROM GL_VCHRMASTER m JOIN GL_VCHRDETAIL ON " + Voucher
+        internal static readonly string PostDated = "(SELECT m.*, TOTAL(VD_DEBIT) AS VM_AMOUNT FROM GL_VCHRMASTER m JOIN GL_VCHRDETAIL ON " + Ledger.On
             + " WHERE VM_CO_CODE = @0 AND VM_DELETED = '0' AND VM_POSTDCHQ = '1' GROUP BY VM_SITE_CODE, VM_VCHR_TYPE, VM_YEAR, VM_PER, VM_NO)";
 
         /// <summary>
