@@ -46,7 +46,7 @@ namespace GLDataLayer
         {
             return SqlHelper.Query("GL_VCHRDETAIL", "SELECT GL_VCHRDETAIL.*, VM_DT, VM_DESC FROM " + Ledger.Lines + " WHERE VD_ACC_CODE = @0 AND VD_CO_CODE = @1 "
                 + "AND VD_YEAR = @2 AND " + Docs.Curr + " = @3 AND IFNULL(VD_RECON_TAG, '0') = @4 AND VD_SITE_CODE BETWEEN @5 AND @6 AND IFNULL(VD_CC_CODE, '') BETWEEN @7 AND @8 "
-                + "AND VM_DT BETWEEN @9 AND @10 AND VD_PER <= @11 AND VM_DELETED = '0' AND VM_PST_TAG = '1' ORDER BY VM_DT, VD_NO, VD_SEQ",
+                + "AND date(VM_DT) BETWEEN date(@9) AND date(@10) AND VD_PER <= @11 AND VM_DELETED = '0' AND VM_PST_TAG = '1' ORDER BY VM_DT, VD_NO, VD_SEQ",
                 acc_code, cocode, year, Curr_code, recon_tag, Fromsite, Tosite, FrCostCntr, ToCostCntr, FrDate, ToDate, per);
         }
     }

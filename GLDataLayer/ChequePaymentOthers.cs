@@ -19,8 +19,7 @@ namespace GLDataLayer
         const string Prg = "CHQ";
 
         /// <summary>Lines of the live, posted vouchers.</summary>
-        const string Ledger = "GL_VCHRDETAIL JOIN GL_VCHRMASTER ON VM_CO_CODE = VD_CO_CODE AND VM_SITE_CODE = VD_SITE_CODE "
-            + "AND VM_VCHR_TYPE = VD_VCHR_TYPE AND VM_YEAR = VD_YEAR AND VM_PER = VD_PER AND VM_NO = VD_NO AND VM_DELETED = '0' AND VM_PST_TAG = '1'";
+        const string Posted = Ledger.Lines + " AND VM_DELETED = '0' AND VM_PST_TAG = '1'";
 
         /// <summary>The cheque's key in a table of prefix p: company, year, bank, voucher type and serial as @0..@4.</summary>
         static string ChqKey(string p)
@@ -106,7 +105,7 @@ namespace GLDataLayer
         /// <summary>The movement (debit less credit) of bank's account on the live, posted ledger lines that meet cond.</summary>
         static decimal BankSum(string co, string bank, string currency, string cond, params object[] args)
         {
-            return Dec("SELECT SUM(VD_DEBIT - VD_CREDIT) FROM " + Ledger + " WHERE VD_CO_CODE = @0 AND VD_ACC_CODE = (SELECT BK_ACC_CODE "
+            return Dec("SELECT SUM(VD_DEBIT - VD_CREDIT) FROM " + Posted + " WHERE VD_CO_CODE = @0 AND VD_ACC_CODE = (SELECT BK_ACC_CODE "
                 + "FROM GL_BANK WHERE BK_CO_CODE = @0 AND BK_CODE = @1) AND IFNULL(VD_FC_CODE, @2) = @2" + cond,
                 new object[] { co, bank, currency }.Concat(args).ToArray());
         }
@@ -114,7 +113,7 @@ namespace GLDataLayer
         /// <summary>The account's open lines on side (VD_DEBIT or VD_CREDIT) in the currency and site range, with what is left to set off.</summary>
         static Envelope KnockOff(string side, string acc, string co, string curr, string siteFrom, string siteTo)
         {
-            return SqlHelper.Query("GL_VCHRDETAIL", "SELECT GL_VCHRDETAIL.*, CAST(" + side + " - IFNULL(VD_SETOFF_AMT, 0) AS REAL) AS VD_BALANCE FROM " + Ledger
+            return SqlHelper.Query("GL_VCHRDETAIL", "SELECT GL_VCHRDETAIL.*, CAST(" + side + " - IFNULL(VD_SETOFF_AMT, 0) AS REAL) AS VD_BALANCE FROM " + Posted
                 + " WHERE VD_CO_CODE = @0 AND VD_ACC_CODE = @1 AND IFNULL(VD_FC_CODE, @2) = @2 AND VD_SITE_CODE BETWEEN @3 AND @4 AND "
                 + side + " - IFNULL(VD_SETOFF_AMT, 0) > 0 ORDER BY VM_DT, VD_NO, VD_SEQ", co, acc, curr, siteFrom, siteTo);
         }
@@ -247,9 +246,11 @@ namespace GLDataLayer
             return NextVoucher(company, vchrtype, " AND VM_YEAR = @2", year);
         }
 
+        /// <summary>The next number in the period among those that start with the day (dd) of date.</summary>
         public string GetMaximumVoucherNoByDate(string company, string vchrtype, string year, int period, DateTime? date)
         {
-            return NextVoucher(company, vchrtype, " AND VM_YEAR = @2 AND VM_PER = @3 AND date(VM_DT) = date(@4)", year, period, date);
+            return SqlHelper.NextCode("GL_VCHRMASTER", "VM_NO", string.Format("{0:dd}", date), "VM_CO_CODE = @0 AND VM_VCHR_TYPE = @1 AND VM_YEAR = @2 AND VM_PER = @3",
+                company, vchrtype, year, period);
         }
 
         public string GetMaximumVoucherNoAnyway(string company, string vchrtype)
@@ -628,10 +629,10 @@ namespace GLDataLayer
                 ChqTotalCost, ChqVchrPer, company, year, period, User, sitefrom, siteto, shpf_bb);
         }
 
-        /// <summary>Writes the voucher header, posted: the cheque has no posting step of its own.</summary>
+        /// <summary>Writes the voucher header, posted and verified: the cheque has no posting step of its own.</summary>
         public int CreateVchrMaster(IEnvelope _envelope)
         {
-            return InsertWith("GL_VCHRMASTER", _envelope, "VM_PST_TAG", "1");
+            return Ledger.SavePosted(_envelope);
         }
 
         public int UpdateVchrMaster(IEnvelope setVchrMaster)
@@ -707,7 +708,7 @@ namespace GLDataLayer
         /// <summary>The account's debit and credit on the ledger.</summary>
         public IEnvelope GetCreDebForCancel(string gs_CompanyCode, string ls_AccountCode)
         {
-            return SqlHelper.Query("GL_VCHRDETAIL", "SELECT TOTAL(VD_DEBIT) AS VD_DEBIT, TOTAL(VD_CREDIT) AS VD_CREDIT FROM " + Ledger
+            return SqlHelper.Query("GL_VCHRDETAIL", "SELECT TOTAL(VD_DEBIT) AS VD_DEBIT, TOTAL(VD_CREDIT) AS VD_CREDIT FROM " + Posted
                 + " WHERE VD_CO_CODE = @0 AND VD_ACC_CODE = @1", gs_CompanyCode, ls_AccountCode);
         }
 

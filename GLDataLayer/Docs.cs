@@ -63,18 +63,5 @@ namespace GLDataLayer
             return SqlHelper.NextCode(table, p + "NO", prefix, p + "CO_CODE = @0 AND " + p + "SITE_CODE = @1 AND " + p + "YEAR = @2 AND "
                 + p + type + " = @3" + (per == null ? "" : " AND " + p + "PER = @4"), co, site, year, docType, per);
         }
-
-        /// <summary>Moves the vouchers that cond (over GL_VCHRMASTER) picks, with their lines, to the deleted-voucher data.</summary>
-        public static int DropVouchers(string cond, params object[] args)
-        {
-            string lines = " FROM GL_VCHRDETAIL WHERE EXISTS (SELECT 1 FROM GL_VCHRMASTER WHERE " + cond + " AND " + Ledger.On + ")";
-            return SqlHelper.Transaction(() =>
-            {
-                SqlHelper.Execute("INSERT OR REPLACE INTO GL_DELVCHRDETAIL SELECT *" + lines, args);
-                SqlHelper.Execute("DELETE" + lines, args);
-                SqlHelper.Execute("INSERT OR REPLACE INTO GL_DELVCHRMASTER SELECT * FROM GL_VCHRMASTER WHERE " + cond, args);
-                return SqlHelper.Execute("DELETE FROM GL_VCHRMASTER WHERE " + cond, args);
-            });
-        }
     }
 }

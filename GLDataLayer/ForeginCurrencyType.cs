@@ -16,7 +16,7 @@ namespace GLDataLayer
         }
 
         /// <summary>
-        /// Makes the currency's date-wise rates of rate type fcratetype anew for the company's year:
+        /// Makes the current site's date-wise rates of the currency and rate type fcratetype anew for the company's year:
         /// a row without a rate for each day of the calendar year, at the current site. Returns
         /// the rows made.
         /// </summary>
@@ -24,8 +24,8 @@ namespace GLDataLayer
         {
             return SqlHelper.Transaction(() =>
             {
-                SqlHelper.Execute("DELETE FROM GL_FCRATEDATE WHERE FRD_CURR_CODE = @0 AND FRD_CO_CODE = @1 AND FRD_FCT_CODE = @2 AND FRD_YEAR = @3",
-                    currcode, cocode, fcratetype, year);
+                SqlHelper.Execute("DELETE FROM GL_FCRATEDATE WHERE FRD_CURR_CODE = @0 AND FRD_CO_CODE = @1 AND FRD_FCT_CODE = @2 AND FRD_YEAR = @3 AND FRD_SITE_CODE = @4",
+                    currcode, cocode, fcratetype, year, UXUtilities.SiteCode);
                 return SqlHelper.Execute("INSERT INTO GL_FCRATEDATE (FRD_CURR_CODE, FRD_CO_CODE, FRD_FCT_CODE, FRD_YEAR, FRD_SITE_CODE, FRD_DATE) "
                     + "WITH RECURSIVE d(x) AS (SELECT CAL_START_DATE FROM GL_CALENDAR WHERE CAL_CO_CODE = @1 AND CAL_CODE = @3 "
                     + "UNION ALL SELECT datetime(x, '+1 day') FROM d, GL_CALENDAR WHERE CAL_CO_CODE = @1 AND CAL_CODE = @3 AND x < CAL_END_DATE) "

@@ -65,31 +65,57 @@ namespace GLDataLayer
             return SqlHelper.Transaction(() => SqlHelper.Insert("GL_VCHRMASTER", env) + SqlHelper.Insert("GL_VCHRDETAIL", env.GetDetail()));
         }
 
-        /// <summary>Copies a voucher's header (part "MASTER") or lines ("DETAIL") into the deleted-voucher data.</summary>
-        internal static int Keep(string part, object[] key)
+        /// <summary>Writes voucher headers posted and verified, as documents with no posting step of their own do.</summary>
+        internal static int SavePosted(IEnvelope env)
         {
-            return SqlHelper.Execute("INSERT OR REPLACE INTO GL_DELVCHR" + part + " SELECT * FROM GL_VCHR" + part
-                + Where(part == "MASTER" ? "VM" : "VD", 5), key);
+            DataTable dt = SqlHelper.Rows(env).Copy();
+            foreach (string c in new[] { "VM_PST_TAG", "VM_VERIFIED" })
+            {
+                if (dt.Columns.Contains(c)) dt.Columns.Remove(c);
+                dt.Columns.Add(c, typeof(string), "'1'");
+            }
+            return SqlHelper.Insert("GL_VCHRMASTER", dt);
         }
 
-        /// <summary>Removes a voucher's lines and header from the ledger; gives the headers removed.</summary>
-        internal static int Drop(object[] key)
+        /// <summary>" FROM" the headers (part "MASTER") or the lines ("DETAIL") of the vouchers that the clause where (over GL_VCHRMASTER) picks.</summary>
+        static string Of(string part, string where)
+        {
+            return part == "MASTER" ? " FROM GL_VCHRMASTER" + where : " FROM GL_VCHRDETAIL WHERE EXISTS (SELECT 1 FROM GL_VCHRMASTER" + where + " AND " + On + ")";
+        }
+
+        /// <summary>Copies the headers (part "MASTER") or lines ("DETAIL") of the vouchers that where picks into the deleted-voucher data.</summary>
+        internal static int Keep(string part, string where, params object[] args)
+        {
+            return SqlHelper.Execute("INSERT OR REPLACE INTO GL_DELVCHR" + part + " SELECT *" + Of(part, where), args);
+        }
+
+        /// <summary>Moves the headers or lines (part) of the vouchers that where picks into the deleted-voucher data: lines go first.</summary>
+        internal static int Move(string part, string where, params object[] args)
         {
             return SqlHelper.Transaction(() =>
             {
-                SqlHelper.Execute("DELETE FROM GL_VCHRDETAIL" + Where("VD", 5), key);
-                return SqlHelper.Execute("DELETE FROM GL_VCHRMASTER" + Where("VM", 5), key);
+                Keep(part, where, args);
+                return SqlHelper.Execute("DELETE" + Of(part, where), args);
             });
         }
 
-        /// <summary>Deletes a voucher: its header and lines go into the deleted-voucher data, then leave the ledger.</summary>
-        internal static int Remove(params object[] key)
+        /// <summary>Removes the vouchers that where picks, lines and headers, from the ledger; gives the headers removed.</summary>
+        internal static int Drop(string where, params object[] args)
         {
             return SqlHelper.Transaction(() =>
             {
-                Keep("DETAIL", key);
-                Keep("MASTER", key);
-                return Drop(key);
+                SqlHelper.Execute("DELETE" + Of("DETAIL", where), args);
+                return SqlHelper.Execute("DELETE" + Of("MASTER", where), args);
+            });
+        }
+
+        /// <summary>Deletes the vouchers that where picks: their lines and headers go into the deleted-voucher data; gives the headers moved.</summary>
+        internal static int Remove(string where, params object[] args)
+        {
+            return SqlHelper.Transaction(() =>
+            {
+                Move("DETAIL", where, args);
+                return Move("MASTER", where, args);
             });
         }
 
@@ -101,7 +127,7 @@ namespace GLDataLayer
         {
             return Each(env, key => SqlHelper.Execute("UPDATE GL_VCHRMASTER SET VM_PST_TAG = '1', VM_POSTEDWHEN = @5" + Where("VM", 5)
                 + " AND VM_DELETED = '0' AND VM_VERIFIED = '1' AND VM_PST_TAG = '0' AND NOT EXISTS (SELECT 1 FROM GL_CLOSEDDATE "
-                + "WHERE CD_CO_CODE = VM_CO_CODE AND CD_DATE = VM_DT AND CD_APP_CODE = 'GL') AND (SELECT ROUND(TOTAL(VD_DEBIT) - "
+                + "WHERE CD_CO_CODE = VM_CO_CODE AND date(CD_DATE) = date(VM_DT) AND CD_APP_CODE = 'GL') AND (SELECT ROUND(TOTAL(VD_DEBIT) - "
                 + "TOTAL(VD_CREDIT), 4) FROM GL_VCHRDETAIL" + Where("VD", 5) + ") = 0", key.Concat(new object[] { DateTime.Now }).ToArray()));
         }
 

@@ -48,7 +48,7 @@ namespace GLDataLayer
         /// <summary>Moves the voucher, when a bill of kind rectype posted it, with its lines to the deleted-voucher data.</summary>
         public int DeleteBills(string rectype, string cmp, string vouchertype, string yr, decimal pr, string vchno)
         {
-            return Docs.DropVouchers("VM_CO_CODE = @1 AND VM_VCHR_TYPE = @2 AND VM_YEAR = @3 AND VM_PER = @4 AND VM_NO = @5 AND EXISTS (SELECT 1 FROM "
+            return Ledger.Remove(" WHERE VM_CO_CODE = @1 AND VM_VCHR_TYPE = @2 AND VM_YEAR = @3 AND VM_PER = @4 AND VM_NO = @5 AND EXISTS (SELECT 1 FROM "
                 + Tracked + " WHERE BM_TYPE = @0 AND " + Docs.Posted("TR_", "VM_") + ")", rectype, cmp, vouchertype, yr, pr, vchno);
         }
 

@@ -167,7 +167,7 @@ namespace GLDataLayer
         {
             return SqlHelper.Transaction(() => SqlHelper.Insert("AR_RECEIPTMST", setReceipt) + SqlHelper.Rows(setReceipt).Rows.Cast<DataRow>().Sum(r =>
                 SqlHelper.Execute("INSERT INTO GL_VCHRMASTER (VM_CO_CODE, VM_SITE_CODE, VM_YEAR, VM_PER, VM_VCHR_TYPE, VM_NO, VM_DT, VM_DESC, VM_PAYEE, VM_CREATEDBY, "
-                    + "VM_PST_TAG) SELECT RM_CO_CODE, RM_SITE_CODE, RM_YEAR, RM_PER, RM_VCHR_TYPE, RM_VCHR_NO, RM_DT, RM_DESC, RM_CS_CODE, RM_CREATEDBY, '1' "
+                    + "VM_PST_TAG, VM_VERIFIED) SELECT RM_CO_CODE, RM_SITE_CODE, RM_YEAR, RM_PER, RM_VCHR_TYPE, RM_VCHR_NO, RM_DT, RM_DESC, RM_CS_CODE, RM_CREATEDBY, '1', '1' "
                     + "FROM AR_RECEIPTMST" + Docs.Key("RM_", "TYPE"), Docs.Keys("RM_", "TYPE").Select(c => r[c]).ToArray()))
                 + SqlHelper.Insert("GL_VCHRDETAIL", setReceipt.GetDetail()));
         }
@@ -207,7 +207,7 @@ namespace GLDataLayer
             object[] args = { gs_CompanyCode, gs_CurrentYear, ls_BankCode, ls_ChqVchrType, ld_ChqSrNo };
             return SqlHelper.Transaction(() =>
             {
-                Docs.DropVouchers(OfReceipt, args);
+                Ledger.Remove(" WHERE " + OfReceipt, args);
                 return SqlHelper.Execute("DELETE FROM AR_RECEIPTMST" + BySerial, args);
             });
         }

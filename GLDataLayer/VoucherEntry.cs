@@ -211,7 +211,7 @@ namespace GLDataLayer
         /// <summary>Deletes the vouchers the envelope names into the deleted-voucher data.</summary>
         public int Delete(IEnvelope _envelope)
         {
-            return Ledger.Each(_envelope, key => Ledger.Remove(key));
+            return Ledger.Each(_envelope, key => Ledger.Remove(Ledger.Where("VM", 5), key));
         }
 
         /// <summary>Deletes line ai_TRANSNO (VD_SEQ) of a voucher.</summary>
@@ -224,7 +224,7 @@ namespace GLDataLayer
         /// <summary>Removes voucher id of type from the ledger (SaveMaster_Del and SaveDetils_Del keep it first).</summary>
         public int DeleteVocuher(string id, string type)
         {
-            return Ledger.Drop(Ledger.Session(type, id));
+            return Ledger.Drop(Ledger.Where("VM", 5), Ledger.Session(type, id));
         }
 
         /// <summary>The same as DeleteVocuher(id, type): id and type name the voucher.</summary>
@@ -236,12 +236,12 @@ namespace GLDataLayer
         /// <summary>Copies voucher id of type's lines into the deleted-voucher data.</summary>
         public int SaveDetils_Del(string id, string type, IEnvelope _envelope)
         {
-            return Ledger.Keep("DETAIL", Ledger.Session(type, id));
+            return Ledger.Keep("DETAIL", Ledger.Where("VM", 5), Ledger.Session(type, id));
         }
 
         public int SaveMaster_Del(string id, string type, IEnvelope _envelope)
         {
-            return Ledger.Keep("MASTER", Ledger.Session(type, id));
+            return Ledger.Keep("MASTER", Ledger.Where("VM", 5), Ledger.Session(type, id));
         }
 
         /// <summary>The default vouchers (GL_DFLTACCVCHR lines) of a company, of type and number unless null.</summary>
@@ -318,7 +318,7 @@ namespace GLDataLayer
         /// <summary>True when the ledger is closed on p_Date (GL_CLOSEDDATE): no voucher may then be dated so.</summary>
         public bool CheckClosedDate(DateTime p_Date)
         {
-            return Convert.ToInt32(SqlHelper.Scalar("SELECT COUNT(*) FROM GL_CLOSEDDATE WHERE CD_CO_CODE = @0 AND CD_DATE = @1 AND CD_APP_CODE = 'GL'",
+            return Convert.ToInt32(SqlHelper.Scalar("SELECT COUNT(*) FROM GL_CLOSEDDATE WHERE CD_CO_CODE = @0 AND date(CD_DATE) = date(@1) AND CD_APP_CODE = 'GL'",
                 UXUtilities.CompanyCode, p_Date)) > 0;
         }
 

@@ -27,7 +27,7 @@ namespace GLDataLayer
         /// <summary>Deletes (into the deleted-voucher data) the type's vouchers whose year, period and number the rows hold.</summary>
         public int DelDataRec(IEnvelope _envelope, string Vchr_Type, string CompanyCode)
         {
-            return Ledger.Each(_envelope, key => Ledger.Remove(CompanyCode, key[1], key[2], Vchr_Type, key[4]));
+            return Ledger.Each(_envelope, key => Ledger.Remove(Ledger.Where("VM", 5), CompanyCode, key[1], key[2], Vchr_Type, key[4]));
         }
 
         /// <summary>The voucher of that number in the year, whatever its period.</summary>

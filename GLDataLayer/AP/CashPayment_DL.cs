@@ -16,7 +16,7 @@ namespace GLDataLayer.AP
     {
         /// <summary>Writes the header, posted, of the voucher of the payment whose key is @0 to @4 (a new one, or over the old).</summary>
         static readonly string Header = "INSERT OR REPLACE INTO GL_VCHRMASTER (VM_CO_CODE, VM_SITE_CODE, VM_YEAR, VM_PER, VM_VCHR_TYPE, VM_NO, VM_DT, "
-            + "VM_DESC, VM_PST_TAG) SELECT PAY_CO_CODE, PAY_SITE_CODE, PAY_YEAR, PAY_PER, PAY_VCHR_TYPE, PAY_VCHR_NO, PAY_DT, PAY_DESC, '1' FROM AP_PAYMENT"
+            + "VM_DESC, VM_PST_TAG, VM_VERIFIED) SELECT PAY_CO_CODE, PAY_SITE_CODE, PAY_YEAR, PAY_PER, PAY_VCHR_TYPE, PAY_VCHR_NO, PAY_DT, PAY_DESC, '1', '1' FROM AP_PAYMENT"
             + Docs.Key("PAY_");
 
         /// <summary>The lines of the voucher of payment bm_no.</summary>

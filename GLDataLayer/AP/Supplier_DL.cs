@@ -21,13 +21,10 @@ namespace GLDataLayer.AP
             return ByNumber("AP_BILLDTL", "BD_", null, docNo, year);
         }
 
-        /// <summary>Writes voucher headers, posted.</summary>
+        /// <summary>Writes voucher headers, posted and verified.</summary>
         public int InsertCustomerVchrMaster(IEnvelope _envelope)
         {
-            DataTable dt = SqlHelper.Rows(_envelope);
-            if (!dt.Columns.Contains("VM_PST_TAG")) dt.Columns.Add("VM_PST_TAG");
-            foreach (DataRow r in dt.Rows) r["VM_PST_TAG"] = "1";
-            return SqlHelper.Insert("GL_VCHRMASTER", dt);
+            return Ledger.SavePosted(_envelope);
         }
 
         /// <summary>Writes voucher lines.</summary>
@@ -60,7 +57,7 @@ namespace GLDataLayer.AP
             const string track = " FROM GL_VCHRTRACK WHERE TR_CO_CODE = @0 AND TR_NO = @1 AND TR_YEAR = @2";
             return SqlHelper.Transaction(() =>
             {
-                Docs.DropVouchers("EXISTS (SELECT 1" + track + " AND " + Docs.Posted("TR_", "VM_") + ")", UXUtilities.CompanyCode, docNo, year);
+                Ledger.Remove(" WHERE EXISTS (SELECT 1" + track + " AND " + Docs.Posted("TR_", "VM_") + ")", UXUtilities.CompanyCode, docNo, year);
                 return SqlHelper.Execute("DELETE" + track, UXUtilities.CompanyCode, docNo, year);
             });
         }

@@ -24,14 +24,11 @@ namespace GLDataLayer.AR
 
         /// <summary>
         /// A customer voucher's header, into the ledger. It has no posting step of its own, so it is
-        /// saved posted (VM_PST_TAG '1').
+        /// saved posted and verified (VM_PST_TAG and VM_VERIFIED '1').
         /// </summary>
         public int InsertCustomerVchrMaster(IEnvelope _envelope)
         {
-            DataTable dt = SqlHelper.Rows(_envelope).Copy();
-            if (dt.Columns.Contains("VM_PST_TAG")) dt.Columns.Remove("VM_PST_TAG");
-            dt.Columns.Add("VM_PST_TAG", typeof(string), "'1'");
-            return SqlHelper.Insert("GL_VCHRMASTER", dt);
+            return Ledger.SavePosted(_envelope);
         }
 
         public int InsertCustomerVchrDetail(IEnvelope _envelope)

@@ -161,8 +161,8 @@ namespace GLDataLayer.AR
                     companyCode, type, year) }).ToArray();
                 string line = "INSERT INTO GL_VCHRDETAIL (VD_CO_CODE, VD_SITE_CODE, VD_YEAR, VD_PER, VD_REF, VD_VCHR_TYPE, VD_NO, VD_SEQ, VD_ACC_CODE, VD_DESC, "
                     + "VD_DEBIT, VD_CREDIT) SELECT @0, @1, @2, @3, @4, @5, @6, ";
-                SqlHelper.Execute("INSERT INTO GL_VCHRMASTER (VM_CO_CODE, VM_SITE_CODE, VM_YEAR, VM_PER, VM_VCHR_TYPE, VM_NO, VM_DT, VM_DESC, VM_PST_TAG) "
-                    + "SELECT @0, @1, @2, @3, @5, @6, IM_DT, IM_DESC, '1' FROM AR_INVMASTER" + Docs.Key("IM_"), v);
+                SqlHelper.Execute("INSERT INTO GL_VCHRMASTER (VM_CO_CODE, VM_SITE_CODE, VM_YEAR, VM_PER, VM_VCHR_TYPE, VM_NO, VM_DT, VM_DESC, VM_PST_TAG, VM_VERIFIED) "
+                    + "SELECT @0, @1, @2, @3, @5, @6, IM_DT, IM_DESC, '1', '1' FROM AR_INVMASTER" + Docs.Key("IM_"), v);
                 SqlHelper.Execute(line + "1, IM_CS_CODE, IM_DESC, (SELECT SUM(ID_AMOUNT) FROM AR_INVDETAIL" + Docs.Key("ID_") + "), 0 FROM AR_INVMASTER"
                     + Docs.Key("IM_"), v);
                 SqlHelper.Execute(line + "1 + ROW_NUMBER() OVER (ORDER BY ID_TRANSNO), PRD_ACC_CODE, ID_DESC, 0, ID_AMOUNT FROM AR_INVDETAIL "

@@ -46,8 +46,8 @@ namespace GLDataLayer.Processes
                 SqlHelper.NextCode("GL_VCHRMASTER", "VM_NO", "", "VM_CO_CODE = @0 AND VM_VCHR_TYPE = @1 AND VM_YEAR = @2", UXUtilities.CompanyCode, vchrtype, UXUtilities.Curr_Year) };
             SqlHelper.Transaction(() =>
             {
-                SqlHelper.Execute("INSERT INTO GL_VCHRMASTER (VM_CO_CODE, VM_SITE_CODE, VM_VCHR_TYPE, VM_YEAR, VM_PER, VM_NO, VM_DT, VM_DESC, VM_PST_TAG) "
-                    + "VALUES (@0, @1, @2, @3, @4, @5, @6, @7, '1')", key.Concat(new object[] { dateto, "Exchange gain/loss " + currency }).ToArray());
+                SqlHelper.Execute("INSERT INTO GL_VCHRMASTER (VM_CO_CODE, VM_SITE_CODE, VM_VCHR_TYPE, VM_YEAR, VM_PER, VM_NO, VM_DT, VM_DESC, VM_PST_TAG, VM_VERIFIED) "
+                    + "VALUES (@0, @1, @2, @3, @4, @5, @6, @7, '1', '1')", key.Concat(new object[] { dateto, "Exchange gain/loss " + currency }).ToArray());
                 int seq = 0;
                 foreach (DataRow r in moves)
                 {

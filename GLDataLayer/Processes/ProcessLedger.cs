@@ -10,29 +10,14 @@ namespace GLDataLayer.Processes
                 + p + "PER = @4 AND " + p + "NO = @5";
         }
 
-        /// <summary>
-        /// Moves a voucher's header (table GL_VCHRMASTER, prefix VM_) or lines (GL_VCHRDETAIL, VD_) into the
-        /// deleted-voucher data; key is company, site, type, year, period and number. Gives the rows moved.
-        /// </summary>
-        public static int Move(string table, string p, params object[] key)
-        {
-            string where = Where(p);
-            return SqlHelper.Transaction(() =>
-            {
-                SqlHelper.Execute("INSERT INTO GL_DEL" + table.Substring(3) + " SELECT * FROM " + table + where, key);
-                return SqlHelper.Execute("DELETE FROM " + table + where, key);
-            });
-        }
-
         /// <summary>Moves a whole voucher into the deleted-voucher data and drops its track-process row; gives the headers moved.</summary>
         public static int Remove(params object[] key)
         {
             return SqlHelper.Transaction(() =>
             {
-                Move("GL_VCHRDETAIL", "VD_", key);
                 SqlHelper.Execute("DELETE FROM GL_TRACKPROCESS WHERE TP_CO_CODE = @0 AND TP_SITE_CODE = @1 AND TP_VCHRTYPE = @2 AND TP_YEAR = @3 "
                     + "AND TP_PERIOD = @4 AND TP_VCHRNO = @5", key);
-                return Move("GL_VCHRMASTER", "VM_", key);
+                return Ledger.Remove(Where("VM_"), key);
             });
         }
     }

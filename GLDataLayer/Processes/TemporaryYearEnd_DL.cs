@@ -113,7 +113,7 @@ namespace GLDataLayer.Processes
         }
 
         /// <summary>
-        /// Writes the headers posted (VM_PST_TAG '1') with a track-process row each. Refused, 0, when a header's date
+        /// Writes the headers posted and verified (VM_PST_TAG, VM_VERIFIED '1') with a track-process row each. Refused, 0, when a header's date
         /// (VM_DT) is locked for GL.
         /// </summary>
         public int CreateVoucherMaster(I.IEnvelope _envelope)
@@ -126,7 +126,7 @@ namespace GLDataLayer.Processes
                 foreach (DataRow r in dt.Rows)
                 {
                     object[] key = { r["VM_CO_CODE"], r["VM_SITE_CODE"], r["VM_VCHR_TYPE"], r["VM_YEAR"], r["VM_PER"], r["VM_NO"] };
-                    SqlHelper.Execute("UPDATE GL_VCHRMASTER SET VM_PST_TAG = '1'" + ProcessLedger.Where("VM_"), key);
+                    SqlHelper.Execute("UPDATE GL_VCHRMASTER SET VM_PST_TAG = '1', VM_VERIFIED = '1'" + ProcessLedger.Where("VM_"), key);
                     SqlHelper.Execute("INSERT INTO GL_TRACKPROCESS (TP_CO_CODE, TP_SITE_CODE, TP_VCHRTYPE, TP_YEAR, TP_PERIOD, TP_VCHRNO) "
                         + "VALUES (@0, @1, @2, @3, @4, @5)", key);
                 }

@@ -24,9 +24,14 @@ namespace GLDataLayer.Reports
             return Same("CHQ_", p, "CO_CODE", "YEAR", "BANK_CODE", "VCHR_TYPE", "NO");
         }
 
-        /// <summary>The lines of live posted vouchers on supplier accounts (GL_CUSTSUPP, CS_TYPE 'S'), with date and supplier.</summary>
+        /// <summary>
+        /// The lines of live posted vouchers on supplier accounts, with date and supplier's title (CS_TITLE): a supplier
+        /// is one of GL_CUSTSUPP (CS_TYPE 'S') or of the payables' suppliers (AP_SUPPLIER) that the first does not hold.
+        /// </summary>
         internal static readonly string SupplierLines = "(SELECT GL_VCHRDETAIL.*, VM_DT, VM_DESC, CS_TITLE FROM " + Ledger.Lines
-            + " JOIN GL_CUSTSUPP ON CS_CO_CODE = VD_CO_CODE AND CS_CODE = VD_ACC_CODE WHERE VD_CO_CODE = @0 AND CS_TYPE = 'S' "
+            + " JOIN (SELECT CS_CO_CODE, CS_CODE, CS_TITLE FROM GL_CUSTSUPP WHERE CS_TYPE = 'S' UNION ALL SELECT SUP_CO_CODE, SUP_CODE, MAX(SUP_TITLE) "
+            + "FROM AP_SUPPLIER WHERE NOT EXISTS (SELECT 1 FROM GL_CUSTSUPP WHERE CS_CO_CODE = SUP_CO_CODE AND CS_CODE = SUP_CODE AND CS_TYPE = 'S') "
+            + "GROUP BY SUP_CO_CODE, SUP_CODE) ON CS_CO_CODE = VD_CO_CODE AND CS_CODE = VD_ACC_CODE WHERE VD_CO_CODE = @0 "
             + "AND VM_DELETED = '0' AND VM_PST_TAG = '1')";
 
         /// <summary>Live vouchers that are post-dated cheques, each with its amount (VM_AMOUNT, its lines' debits).</summary>

@@ -191,10 +191,12 @@ namespace GLSetup.Tests
         public void BankEntryIsReconciledAndReversed()
         {
             SqlHelper.Execute("INSERT INTO GL_BANK (BK_CO_CODE, BK_CODE, BK_ACC_CODE) VALUES ('01', 'HBL', '1101')");
-            new OutstandingBills().InsertVchrMaster(Voucher("BP", "1", "2001", 70m, 0m, "1101", 0m, 70m));
+            Envelope bp = Voucher("BP", "1", "2001", 70m, 0m, "1101", 0m, 70m);
+            Rows(bp).Rows[0]["VM_DT"] = Jan10.AddHours(15);
+            new OutstandingBills().InsertVchrMaster(bp);
             BankReconciliation_BL bl = new BankReconciliation_BL();
             DateTime end = new DateTime(2026, 1, 31);
-            Func<string, DataTable> find = tag => Rows(bl.GetVouchersForReconciliation("1101", "01", "2026", "PKR", tag, "01", "01", "", "z", Jan10, end, 1));
+            Func<string, DataTable> find = tag => Rows(bl.GetVouchersForReconciliation("1101", "01", "2026", "PKR", tag, "01", "01", "", "z", Jan10, Jan10, 1));
             Assert.Single(find("0").Rows);
             Assert.Equal(1, bl.BankRecociliation("1", "1", "01", "2026", 1, "HBL", "BP", "1", "1", end, "1", Jan10, "amir"));
             DataRow line = find("1").Rows[0];

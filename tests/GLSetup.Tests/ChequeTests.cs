@@ -53,7 +53,7 @@ namespace GLSetup.Tests
             DataRow wht = Rows(bl.GetEditWHTCOA_CC_SUB_ANADetails("01", "2026", 1, 1, "CP")).Rows.Cast<DataRow>().Single();
             Assert.Equal("Tax payable", wht["COA_TITLE"]);
             Assert.Equal("2", bl.GetMaximumVoucherNoByYear("01", "CP", "2026"));
-            Assert.Equal("1", bl.GetMaximumVoucherNoByDate("01", "CP", "2026", 1, new DateTime(2026, 1, 6)));
+            Assert.Equal("061", bl.GetMaximumVoucherNoByDate("01", "CP", "2026", 1, new DateTime(2026, 1, 6)));
             Assert.Equal("2", bl.GetMaximumVoucherNoAnyway("01", "CP"));
             Assert.Equal(new DateTime(2026, 1, 5), bl.GetChequeDate("01", "2026", 1));
             Assert.Equal(new DateTime(2026, 1, 5), bl.GetCurrentDateonLoad("0", "2026-01-20", "01", "2026", 1));

@@ -113,7 +113,7 @@ namespace GLSetup.Tests
         }
 
         [Fact]
-        public void DeleteThenInsertMakesADayRowForTheCurrencysYear()
+        public void DeleteThenInsertMakesTheCurrentSitesDayRowsOfTheYear()
         {
             new Calendar().Insert(Env("CAL_CO_CODE,CAL_CODE,CAL_START_DATE,CAL_END_DATE", "01", "2026", new DateTime(2026, 1, 1), new DateTime(2026, 1, 10)));
             ForeginCurrencyType bl = new ForeginCurrencyType();
@@ -126,6 +126,9 @@ namespace GLSetup.Tests
             Assert.Equal(new DateTime(2026, 1, 10), grid.Rows[9]["FRD_DATE"]);
             Assert.Equal(280.5m, grid.Rows[2]["FRD_RATE"]);
             Assert.Equal(10, new FCRateType().FC_ChildRecord("B"));
+            syveVia_01.UXUtilities.SiteCode = "02";
+            Assert.Equal(10, bl.DeleteThenInsert("USD", "01", "B", "2026"));
+            Assert.Equal(280.5m, Rows(bl.GetGridCURRDATEWISE("B", "USD", "01", "01", "2026")).Rows[2]["FRD_RATE"]);
         }
 
         [Fact]

@@ -29,10 +29,15 @@ namespace GLSetup.Tests
                 no, acc, dr, cr);
         }
 
+        /// <summary>Supplier S1 of the payables' supplier setup.</summary>
+        static void ApSupplier(string title)
+        {
+            new SupplierSetup_BL().Insert(Env("SUP_CO_CODE,SUP_TYPE,SUP_CODE,SUP_TITLE,SUP_LEVEL", "01", "L", "S1", title, 2));
+        }
+
         /// <summary>S1's bills of 100 (5 Jan) and 70 (1 Mar) and payment of 40 (10 Feb); an unposted bill; a non-supplier's voucher.</summary>
         static void Bills()
         {
-            Supplier("S1", "Zenith");
             Vchr("1", new DateTime(2026, 1, 5), "S1", 0, 100);
             Vchr("2", new DateTime(2026, 2, 10), "S1", 40, 0);
             Vchr("3", new DateTime(2026, 3, 1), "S1", 0, 70);
@@ -59,6 +64,8 @@ namespace GLSetup.Tests
         [Fact]
         public void SupplierLedgerGivesTheOpeningBalanceThenThePostedMovements()
         {
+            Supplier("S1", "Zenith");
+            ApSupplier("Zenith Traders");
             Bills();
             DataTable t = Rows(new SupplierLedger_BL().Supplier_Ledger("VD_ACC_CODE = @0 AND VM_DT >= @1", new object[] { "S1", Feb1 },
                 "VD_ACC_CODE = @0 AND VM_DT < @1", new object[] { "S1", Feb1 }));
@@ -75,6 +82,7 @@ namespace GLSetup.Tests
         [Fact]
         public void AgeAnalysisSettlesTheOldestBillsFirstAndBucketsTheRestByAge()
         {
+            ApSupplier("Zenith");
             Bills();
             SupplierAgeAnalysis_BL bl = new SupplierAgeAnalysis_BL();
             DataRow r = Rows(bl.Supplier_AgeAnalysis("VD_ACC_CODE = @0", new object[] { "S1" }, "2026-03-31")).Rows[0];

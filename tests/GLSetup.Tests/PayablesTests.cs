@@ -172,7 +172,7 @@ namespace GLSetup.Tests
             SqlHelper.Execute("INSERT INTO GL_PARAMETER (PAR_CO_CODE, PAR_SITE_CODE, PAR_BASE_CURR) VALUES ('01', '01', 'PKR')");
             new SupplierSetup_BL().Insert(Env("SUP_CO_CODE,SUP_TYPE,SUP_CODE,SUP_TITLE,SUP_LEVEL", "01", "L", "101", "Ali Traders", 2));
             Knockoff_BL bl = new Knockoff_BL();
-            Func<string, DataTable> credits = type => Rows(bl.FetchDataForCridit("101", "PKR", "", "z", "01", "01", "1", "0", type));
+            Func<string, DataTable> credits = type => Rows(bl.FetchDataForCridit("101", "PKR", "", "z", "01", "01", "1", "1", type));
             Assert.Equal(500m, credits("L").Rows[0]["VD_OPEN"]);
             Assert.Empty(credits("F").Rows);
             string no = bl.GetMaxCode(Env("TK_CO_CODE,TK_TYPE", "01", "AP"));
@@ -183,7 +183,7 @@ namespace GLSetup.Tests
             Envelope ko = Env("TK_CO_CODE,TK_TYPE,TK_NO", "01", "AP", no);
             Assert.Equal(1, bl.Posting(ko));
             Assert.Equal(200m, credits("L").Rows[0]["VD_OPEN"]);
-            Assert.Empty(Rows(bl.FetchDataForDebit("101", "PKR", "", "z", "01", "01", "1", "0", "L")).Rows);
+            Assert.Empty(Rows(bl.FetchDataForDebit("101", "PKR", "", "z", "01", "01", "1", "1", "L")).Rows);
             Assert.Equal(300m, Rows(bl.KnockOffAmountTracking("TK_TYPE = @0", new object[] { "AP" })).Rows[0]["TK_AMOUNT"]);
             Assert.Equal(1, bl.UpdateVchrDetail("01", "2026", 1, "7", 2, "C", 200, "PB", "", "01", 300));
             Assert.Empty(credits("L").Rows);

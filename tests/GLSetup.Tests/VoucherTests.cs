@@ -93,9 +93,10 @@ namespace GLSetup.Tests
         {
             SqlHelper.Execute("INSERT INTO GL_CLOSEDDATE (CD_CO_CODE, CD_DATE, CD_APP_CODE) VALUES ('01', @0, 'GL')", Day);
             VoucherEntry bl = new VoucherEntry();
-            Assert.True(bl.CheckClosedDate(Day));
+            Assert.True(bl.CheckClosedDate(Day.AddHours(15)));
             Assert.False(bl.CheckClosedDate(Day.AddDays(1)));
             Envelope jv = Voucher("JV", "1");
+            Rows(jv).Rows[0]["VM_DT"] = Day.AddHours(15);
             bl.Create(jv);
             bl.Verification(jv);
             Assert.Equal(0, bl.Posting(jv));

@@ -35,7 +35,7 @@ namespace GLDataLayer.Reports.Main_Reports
         /// <summary>Moves the voucher's lines into the deleted-voucher data.</summary>
         public int DeleteVchrDetail(string TP_CO_CODE, string TP_YEAR, int TP_PERIOD, string TP_VCHRTYPE, string TP_VCHRNO, string TP_SITE_CODE)
         {
-            return ProcessLedger.Move("GL_VCHRDETAIL", "VD_", TP_CO_CODE, TP_SITE_CODE, TP_VCHRTYPE, TP_YEAR, TP_PERIOD, TP_VCHRNO);
+            return Ledger.Move("DETAIL", ProcessLedger.Where("VM_"), TP_CO_CODE, TP_SITE_CODE, TP_VCHRTYPE, TP_YEAR, TP_PERIOD, TP_VCHRNO);
         }
 
         public int DeleteTrackProcess(string TP_CO_CODE, string TP_YEAR, int TP_PERIOD, string TP_VCHRTYPE, string TP_VCHRNO, string TP_SITE_CODE)
@@ -47,7 +47,7 @@ namespace GLDataLayer.Reports.Main_Reports
         /// <summary>Moves the voucher's header into the deleted-voucher data.</summary>
         public int DeleteVchrMaster(string TP_CO_CODE, string TP_YEAR, int TP_PERIOD, string TP_VCHRTYPE, string TP_VCHRNO, string TP_SITE_CODE)
         {
-            return ProcessLedger.Move("GL_VCHRMASTER", "VM_", TP_CO_CODE, TP_SITE_CODE, TP_VCHRTYPE, TP_YEAR, TP_PERIOD, TP_VCHRNO);
+            return Ledger.Move("MASTER", ProcessLedger.Where("VM_"), TP_CO_CODE, TP_SITE_CODE, TP_VCHRTYPE, TP_YEAR, TP_PERIOD, TP_VCHRNO);
         }
 
         public int RetrieveCount(string year, int period, string compnay)
