@@ -95,13 +95,6 @@ namespace GLDataLayer
                 co, supp, year, type);
         }
 
-        /// <summary>The next free number of the company's vouchers of type among those that meet cond (over @2...).</summary>
-        static string NextVoucher(string co, string type, string cond, params object[] args)
-        {
-            return SqlHelper.NextCode("GL_VCHRMASTER", "VM_NO", "", "VM_CO_CODE = @0 AND VM_VCHR_TYPE = @1" + cond,
-                new object[] { co, type }.Concat(args).ToArray());
-        }
-
         /// <summary>The movement (debit less credit) of bank's account on the live, posted ledger lines that meet cond.</summary>
         static decimal BankSum(string co, string bank, string currency, string cond, params object[] args)
         {
@@ -238,24 +231,23 @@ namespace GLDataLayer
 
         public string GetMaximumVoucherNoByPeriod(string company, string vchrtype, string year, int period)
         {
-            return NextVoucher(company, vchrtype, " AND VM_YEAR = @2 AND VM_PER = @3", year, period);
+            return VoucherEntry.Next("", company, vchrtype, year, period);
         }
 
         public string GetMaximumVoucherNoByYear(string company, string vchrtype, string year)
         {
-            return NextVoucher(company, vchrtype, " AND VM_YEAR = @2", year);
+            return VoucherEntry.Next("", company, vchrtype, year, null);
         }
 
         /// <summary>The next number in the period among those that start with the day (dd) of date.</summary>
         public string GetMaximumVoucherNoByDate(string company, string vchrtype, string year, int period, DateTime? date)
         {
-            return SqlHelper.NextCode("GL_VCHRMASTER", "VM_NO", string.Format("{0:dd}", date), "VM_CO_CODE = @0 AND VM_VCHR_TYPE = @1 AND VM_YEAR = @2 AND VM_PER = @3",
-                company, vchrtype, year, period);
+            return VoucherEntry.Next(string.Format("{0:dd}", date), company, vchrtype, year, period);
         }
 
         public string GetMaximumVoucherNoAnyway(string company, string vchrtype)
         {
-            return NextVoucher(company, vchrtype, "");
+            return SqlHelper.NextCode("GL_VCHRMASTER", "VM_NO", "", "VM_CO_CODE = @0 AND VM_VCHR_TYPE = @1", company, vchrtype);
         }
 
         public bool CheckIfVoucherExist(string company, string site, string year, int period, string vchrtype, string vchrno)

@@ -160,7 +160,7 @@ namespace GLDataLayer
         }
 
         /// <summary>The next number of a type within the year (within period per unless null) among those that start with prefix.</summary>
-        static string Next(string prefix, string co, string type, string year, int? per)
+        internal static string Next(string prefix, string co, string type, string year, int? per)
         {
             return SqlHelper.NextCode("GL_VCHRMASTER", "VM_NO", prefix, "VM_CO_CODE = @0 AND VM_VCHR_TYPE = @1 AND VM_YEAR = @2 AND VM_PER = IFNULL(@3, VM_PER)",
                 co, type, year, per);
