@@ -105,7 +105,7 @@ namespace GLDataLayer
         public decimal GetTotalCreditAmt(string v, string company, DateTime? chqDate, string selectedValue)
         {
             return Convert.ToDecimal(SqlHelper.Scalar("SELECT IFNULL(SUM(VD_CREDIT), 0) FROM " + Ledger.Lines + " WHERE VD_ACC_CODE = @0 AND VD_CO_CODE = @1 "
-                + "AND (@2 IS NULL OR VM_DT <= @2) AND IFNULL(@3, '') IN ('', VD_CC_CODE) AND VM_DELETED = '0' AND VM_PST_TAG = '1'", v, company, chqDate, selectedValue));
+                + "AND (@2 IS NULL OR date(VM_DT) <= date(@2)) AND IFNULL(@3, '') IN ('', VD_CC_CODE) AND VM_DELETED = '0' AND VM_PST_TAG = '1'", v, company, chqDate, selectedValue));
         }
 
         /// <summary>The credits to account v in the one voucher, of cost centre selectedValue (any when empty).</summary>

@@ -311,7 +311,7 @@ namespace GLDataLayer
 
         public IEnvelope GetExchangeRateDateWise(DateTime p_Date, string p_YearCode)
         {
-            return SqlHelper.Query("GL_FCRATEDATE", "SELECT * FROM GL_FCRATEDATE WHERE FRD_CO_CODE = @0 AND FRD_YEAR = @1 AND FRD_DATE = @2 "
+            return SqlHelper.Query("GL_FCRATEDATE", "SELECT * FROM GL_FCRATEDATE WHERE FRD_CO_CODE = @0 AND FRD_YEAR = @1 AND date(FRD_DATE) = date(@2) "
                 + "ORDER BY FRD_CURR_CODE, FRD_FCT_CODE", UXUtilities.CompanyCode, p_YearCode, p_Date);
         }
 

@@ -149,6 +149,8 @@ namespace GLSetup.Tests
             ReviseReceipt bl = new ReviseReceipt();
             Assert.Equal("1", SqlHelper.Scalar("SELECT VM_PST_TAG FROM GL_VCHRMASTER WHERE VM_NO = '1' AND VM_PAYEE = 'C1'"));
             Assert.Equal(100m, bl.GetTotalCreditAmt("1201", "01", Jan10, ""));
+            SqlHelper.Execute("UPDATE GL_VCHRMASTER SET VM_DT = @0", Jan10.AddHours(15));
+            Assert.Equal(100m, bl.GetTotalCreditAmt("1201", "01", Jan10, ""));
             Assert.Equal(100m, bl.GetTotalCreditAmtPayee("01", "1201", 1, "2026", "RV", "1", null));
             Assert.Equal("1101", Rows(bl.GetEditBankCOA_CC_SUB_ANADetails("01", "2026", 1, "1", "RV")).Rows[0]["VD_ACC_CODE"]);
             Assert.Equal("1301", Rows(bl.GetEditWHTCOA_CC_SUB_ANADetails("01", "2026", 1, "1", "RV")).Rows[0]["VD_ACC_CODE"]);

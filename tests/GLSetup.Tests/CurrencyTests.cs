@@ -126,6 +126,7 @@ namespace GLSetup.Tests
             Assert.Equal(new DateTime(2026, 1, 10), grid.Rows[9]["FRD_DATE"]);
             Assert.Equal(280.5m, grid.Rows[2]["FRD_RATE"]);
             Assert.Equal(10, new FCRateType().FC_ChildRecord("B"));
+            Assert.Single(Rows(new VoucherEntry().GetExchangeRateDateWise(new DateTime(2026, 1, 10, 15, 0, 0), "2026")).Rows);
             syveVia_01.UXUtilities.SiteCode = "02";
             Assert.Equal(10, bl.DeleteThenInsert("USD", "01", "B", "2026"));
             Assert.Equal(280.5m, Rows(bl.GetGridCURRDATEWISE("B", "USD", "01", "01", "2026")).Rows[2]["FRD_RATE"]);
