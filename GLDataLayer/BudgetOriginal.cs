@@ -28,6 +28,25 @@ namespace GLDataLayer
             return SqlHelper.Insert("GL_BUDGET", _envelope);
         }
 
+        /// <summary>Writes each line over the one with the same company, site, year, period, type, account and sequence number.</summary>
+        public int Update(IEnvelope _envelope)
+        {
+            return SqlHelper.Update("GL_BUDGET", _envelope, "BG_CO_CODE", "BG_SITE_CODE", "BG_YEAR", "BG_PER", "BG_TYPE", "BG_ACC_CODE", "BG_SEQ_NO");
+        }
+
+        /// <summary>The current company's lines of account Code.</summary>
+        public IEnvelope GetDataByCode(string Code)
+        {
+            return SqlHelper.Query("GL_BUDGET", "SELECT * FROM GL_BUDGET WHERE BG_CO_CODE = @0 AND BG_ACC_CODE = @1 ORDER BY BG_YEAR, BG_PER, BG_SEQ_NO",
+                UXUtilities.CompanyCode, Code);
+        }
+
+        /// <summary>Account AccCode's next line number in the current company, site and year.</summary>
+        public string GetNextCode(string AccCode)
+        {
+            return Sequence(UXUtilities.CompanyCode, AccCode, null, UXUtilities.Curr_Year, UXUtilities.SiteCode);
+        }
+
         /// <summary>Deletes the line of every budget type (original and revised) with this key.</summary>
         public int DeleteByCode(string company, string sitecode, string code, int period, string year, string seq_no)
         {

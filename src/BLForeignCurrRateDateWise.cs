@@ -89,7 +89,8 @@ namespace GLSetup
                 DataSet ds = new DataSet();
 
                 // The filter applies if either field is set; a null field then goes into
-                // StartsWith as it stands.
+                // StartsWith as an empty prefix, which every row meets.
+                FilterCode = FilterCode ?? ""; FilterDesc = FilterDesc ?? "";
                 if ((!string.IsNullOrEmpty(FilterCode)) || (!string.IsNullOrEmpty(FilterDesc)))
                 {
                     // ToList loads every matching row before Take and Skip, so paging happens in

@@ -12,22 +12,20 @@ namespace GLSetup
     public class BudgetOriginal :IBLBudgetOriginal, IBLOperations
     {
         /// <summary>
-        /// Edit goes to the Calendar data layer, not the budget one, so budget saves made through
-        /// Edit update calendar records.
+        /// Edit writes the budget lines over the stored ones with the same key.
         /// </summary>
         public int Edit(IEnvelope _envelope)
         {
-            IDBCalendar objDL = new GLDataLayer.Calendar();
+            IDBBudgetOriginal objDL = new GLDataLayer.BudgetOriginal();
             return objDL.Update(_envelope);
         }
 
         /// <summary>
-        /// The parameterless overload reads calendar records, while the envelope overload below
-        /// reads budget records, so the two GetAll methods return different data.
+        /// The parameterless overload reads budget records, as the envelope overload below does.
         /// </summary>
         public IEnvelope GetAll()
         {
-            IDBCalendar objCD = new GLDataLayer.Calendar();
+            IDBBudgetOriginal objCD = new GLDataLayer.BudgetOriginal();
             return objCD.GetallRecords();
         }
 
@@ -48,11 +46,11 @@ namespace GLSetup
         }
 
         /// <summary>
-        /// Looks the code up in the calendar table, not the budget table.
+        /// Looks the code up in the budget table.
         /// </summary>
         public IEnvelope GetDataByCode(string Code)
         {
-            IDBCalendar objDL = new GLDataLayer.Calendar();
+            IDBBudgetOriginal objDL = new GLDataLayer.BudgetOriginal();
             return objDL.GetDataByCode(Code);
         }
 
@@ -60,12 +58,11 @@ namespace GLSetup
 
 
         /// <summary>
-        /// The next code comes from the calendar data layer, not from the budget sequence numbers
-        /// further down.
+        /// The next code comes from the budget sequence numbers, as those further down do.
         /// </summary>
         public string GetNextCode(string AccCode)
         {
-           IDBCalendar objDL = new GLDataLayer.Calendar();
+           IDBBudgetOriginal objDL = new GLDataLayer.BudgetOriginal();
            return objDL.GetNextCode(AccCode);
         }
 

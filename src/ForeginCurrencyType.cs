@@ -121,9 +121,8 @@ namespace GLSetup
 
                 {
                     var LINQSqLQuery = ctx.GL_CURRRATE.Where(useGL => useGL.CR_CODE.Contains(FilterCode) && useGL.CR_TITLE.ToLower().Contains(FilterDesc.ToLower())).OrderBy(x => x.CR_CODE).ToList().Take(AvailableRecords).Skip(PageIndex);
-                    // This count is taken after Take and Skip, so it gives the size of the current
-                    // page and not the total number of matches.
-                    intReocrdCount = LINQSqLQuery.Count();
+                    // The total repeats the list filter without paging.
+                    intReocrdCount = ctx.GL_CURRRATE.Where(useGL => useGL.CR_CODE.Contains(FilterCode) && useGL.CR_TITLE.ToLower().Contains(FilterDesc.ToLower())).Count();
                     ds.Tables.Add(Utilities.LinqToDataTable(LINQSqLQuery, "GL_CURRRATE"));
                 }
                 else if (!string.IsNullOrEmpty(FilterCode))
@@ -139,8 +138,8 @@ namespace GLSetup
                 }
                 else if (!string.IsNullOrEmpty(FilterDesc))
                 {
-                    // The description-only branch is never paged, so every matching row is
-                    // returned. The count therefore equals the number of rows in the table.
+                    // The description-only branch is paged in memory like the others, and the
+                    // count is the number of matching rows.
                     var dbresult = ctx.GL_CURRRATE.Where(x => x.CR_TITLE.ToLower().Contains(FilterDesc.ToLower()));
                     // The projection keeps only these five columns, so this table has fewer
                     // columns than the tables from the branches above.
@@ -153,7 +152,7 @@ namespace GLSetup
                         x.CR_REP_CURRNO
                     }).OrderBy(x => x.CR_CODE);
                     intReocrdCount = Result.Count();
-                    ds.Tables.Add(Utilities.LinqToDataTable(Result, "GL_CURRRATE"));
+                    ds.Tables.Add(Utilities.LinqToDataTable(Result.ToList().Take(AvailableRecords).Skip(PageIndex), "GL_CURRRATE"));
                 }
                 else
                 {
@@ -172,8 +171,8 @@ namespace GLSetup
 
                 }
 
-                // The master holds the row set and the detail holds the count. What the count
-                // means depends on which branch above ran.
+                // The master holds the page of rows and the detail holds the number of rows the
+                // branch's filter selects.
                 ResultEntity.SetMaster(ds);
                 ResultEntity.SetDetail(intReocrdCount);
                 return ResultEntity;

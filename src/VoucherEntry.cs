@@ -446,7 +446,9 @@ namespace GLSetup
                 DataSet dst = new DataSet();
 
                 // The filtered branch runs when either filter is non-empty. Both StartsWith
-                // conditions still apply, so the unused filter is matched as a prefix too.
+                // conditions still apply, so the unused filter is matched as a prefix too; a null
+                // filter is an empty prefix.
+                FilterCode = FilterCode ?? ""; FilterDesc = FilterDesc ?? "";
                 if (!string.IsNullOrEmpty(FilterCode) || !string.IsNullOrEmpty(FilterDesc))
                 {
                     // Distinct runs over the five projected columns before ordering by voucher
@@ -454,18 +456,16 @@ namespace GLSetup
                     // agree. ToList loads every matching row, and Take and Skip then cut the page
                     // in memory.
                     var l3 = ISHERP.GL_DFLTACCVCHR.Where(a => a.DAC_VCHR_NO.StartsWith(FilterCode) && a.DAC_VCHRTITLE.StartsWith(FilterDesc)).Select(m => new { DAC_CO_CODE = m.DAC_CO_CODE, DAC_VCHR_NO = m.DAC_VCHR_NO, DAC_VCHRTYPE = m.DAC_VCHRTYPE, DAC_VCHR_DESC = m.DAC_VCHR_DESC, DAC_VCHRTITLE = m.DAC_VCHRTITLE }).Distinct().OrderBy(x => x.DAC_VCHR_NO).ToList().Take(count).Skip(PageIndex);
-                    // The count filters on an empty voucher type while the listed rows do not, so
-                    // this total and the page contents are not worked out from the same rows.
-                    maxPageCount = ISHERP.GL_DFLTACCVCHR.Where(usek => usek.DAC_VCHR_NO.StartsWith(FilterCode) && usek.DAC_VCHRTITLE.StartsWith(FilterDesc) && usek.DAC_VCHRTYPE == "").Count();
+                    // The count takes the same distinct rows as the page.
+                    maxPageCount = ISHERP.GL_DFLTACCVCHR.Where(usek => usek.DAC_VCHR_NO.StartsWith(FilterCode) && usek.DAC_VCHRTITLE.StartsWith(FilterDesc)).Select(m => new { DAC_CO_CODE = m.DAC_CO_CODE, DAC_VCHR_NO = m.DAC_VCHR_NO, DAC_VCHRTYPE = m.DAC_VCHRTYPE, DAC_VCHR_DESC = m.DAC_VCHR_DESC, DAC_VCHRTITLE = m.DAC_VCHRTITLE }).Distinct().Count();
                     dst.Tables.Add(iSherp_Core.Utilities.LinqToDataTable(l3, "GL_DFLTACCVCHR"));
                 }
                 else
                 {
                     // With no filters, only vouchers whose title starts with "Generic" are listed.
                     var l3 = ISHERP.GL_DFLTACCVCHR.Where(a => a.DAC_VCHRTITLE.StartsWith("Generic")).Select(m => new { DAC_CO_CODE = m.DAC_CO_CODE, DAC_VCHR_NO = m.DAC_VCHR_NO, DAC_VCHRTYPE = m.DAC_VCHRTYPE, DAC_VCHR_DESC = m.DAC_VCHR_DESC, DAC_VCHRTITLE = m.DAC_VCHRTITLE }).Distinct().OrderBy(x => x.DAC_VCHR_NO).ToList().Take(count).Skip(PageIndex);
-                    // This total counts only rows with an empty voucher type and ignores the title
-                    // filter used for the listed rows.
-                    maxPageCount = ISHERP.GL_DFLTACCVCHR.Where(usek => usek.DAC_VCHRTYPE == "").Count();
+                    // This total counts the same distinct rows, under the same title filter.
+                    maxPageCount = ISHERP.GL_DFLTACCVCHR.Where(usek => usek.DAC_VCHRTITLE.StartsWith("Generic")).Select(m => new { DAC_CO_CODE = m.DAC_CO_CODE, DAC_VCHR_NO = m.DAC_VCHR_NO, DAC_VCHRTYPE = m.DAC_VCHRTYPE, DAC_VCHR_DESC = m.DAC_VCHR_DESC, DAC_VCHRTITLE = m.DAC_VCHRTITLE }).Distinct().Count();
                     dst.Tables.Add(iSherp_Core.Utilities.LinqToDataTable(l3, "GL_DFLTACCVCHR"));
                 }
 

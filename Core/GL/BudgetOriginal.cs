@@ -8,6 +8,9 @@ namespace iSherp_Core.GL
     {
         IEnvelope GetallRecords();
         int Create(IEnvelope _envelope);
+        int Update(IEnvelope _envelope);
+        IEnvelope GetDataByCode(string Code);
+        string GetNextCode(string AccCode);
         int DeleteByCode(string company, string sitecode, string code, int period, string year, string seq_no);
         IEnvelope GetDataPeriodWise(string period, int month, string company, string year, string site, string bgttype);
         IEnvelope GetFullYear(string company, string year, string site, string bgttype);

@@ -37,7 +37,7 @@ namespace GLSetup.Processes
         public IEnvelope GetAllCoInfo(string company_code)
         {
             IDBTemporaryYearEnd obj = new TemporaryYearEnd_DL();
-            return obj.GetAllCoInfo(Utilities.CompanyCode);
+            return obj.GetAllCoInfo(company_code);
         }
 
         public IEnvelope GetAllParameters()

@@ -28,13 +28,12 @@ namespace GLSetup.Processes
         }
 
         /// <summary>
-        /// The data layer is called with Utilities.CompanyCode, not with the company_code argument,
-        /// so the argument has no effect on the result.
+        /// The data layer is called with the company_code argument.
         /// </summary>
         public IEnvelope GetAllCoInfo(string company_code)
         {
             IDBTemporaryYearEnd _YearEnd = new TemporaryYearEnd_DL();
-            return _YearEnd.GetAllCoInfo(Utilities.CompanyCode);
+            return _YearEnd.GetAllCoInfo(company_code);
         }
 
         public IEnvelope GetAllParameters()

@@ -107,9 +107,12 @@ namespace GLSetup.Tests
             page = bl.GridPopulationResult(0, 5, "u", null);
             Assert.Equal(new[] { "AUD", "EUR", "USD" }, Col(page, "CR_CODE"));
             Assert.Equal(3, page.GetDetail());
-            page = bl.GridPopulationResult(0, 1, null, "DOLLAR");
-            Assert.Equal(new[] { "AUD", "USD" }, Col(page, "CR_CODE"));
-            Assert.Equal(new[] { "USD" }, Col(bl.GridPopulationResult(0, 5, "S", "dollar"), "CR_CODE"));
+            page = bl.GridPopulationResult(1, 1, null, "DOLLAR");
+            Assert.Equal(new[] { "USD" }, Col(page, "CR_CODE"));
+            Assert.Equal(2, page.GetDetail());
+            page = bl.GridPopulationResult(0, 1, "U", "dollar");
+            Assert.Equal(new[] { "AUD" }, Col(page, "CR_CODE"));
+            Assert.Equal(2, page.GetDetail());
         }
 
         [Fact]
@@ -204,6 +207,7 @@ namespace GLSetup.Tests
             Assert.Equal(new[] { "BUY", "BUY2" }, Col(page, "FCT_CODE"));
             Assert.Equal(2, page.GetDetail());
             Assert.Equal(new[] { "BUY" }, Col(bl.GridPopulationResult(0, 5, "BUY", "Buy"), "FCT_CODE"));
+            Assert.Equal(2, bl.GridPopulationResult(0, 5, "BUY", null).GetDetail());
         }
 
         [Fact]

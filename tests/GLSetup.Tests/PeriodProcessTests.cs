@@ -73,7 +73,7 @@ namespace GLSetup.Tests
         }
 
         [Fact]
-        public void BudgetAutoPopulatesAccountsAndCostCentresAndReadsTheCalendar()
+        public void BudgetAutoPopulatesAccountsAndCostCentresAndIsEditedFoundAndNumbered()
         {
             SqlHelper.Execute("INSERT INTO GL_COA (COA_CO_CODE, COA_CODE, COA_TITLE) VALUES ('01', '4001', 'Sales'), ('01', '5001', 'Rent'), ('01', '5002', 'Power')");
             new CostCenters().Insert(Env("CC_CO_CODE,CC_CODE,CC_DESC", "01", "C1", "North", "01", "C2", "South"));
@@ -88,8 +88,10 @@ namespace GLSetup.Tests
             Assert.Equal("Power", At(page, "COA_TITLE"));
             Assert.Equal(1, page.GetDetail());
             new Calendar().Insert(Env("CAL_CO_CODE,CAL_CODE,CAL_DESC", "01", "2026", "Year"));
-            Assert.Equal("2027", bl.GetNextCode("20"));
-            Assert.Equal("Year", At(bl.GetDataByCode("2026"), "CAL_DESC"));
+            Assert.Equal(1, bl.Edit(Env(Budget, "01", "01", "2026", "P", 1, "O", "1", "5002", "C1", 20m)));
+            Assert.Equal(20m, At(bl.GetAll(), "BG_AMOUNT"));
+            Assert.Equal(20m, At(bl.GetDataByCode("5002"), "BG_AMOUNT"));
+            Assert.Equal("2", bl.GetNextCode("5002"));
         }
 
         [Fact]
@@ -192,6 +194,8 @@ namespace GLSetup.Tests
             new Preferences().Save("CP", "RCPTTYPE", "GL");
             Assert.Equal("CP", bl.GetReplacePreferences("GL", "RCPTTYPE"));
             Assert.Equal(new[] { "CP" }, Col(bl.GetPreferenceWiseVoucherType(), r => r["VT_CODE"]));
+            SqlHelper.Execute("INSERT INTO GL_COMPANY (CO_CODE) VALUES ('01'), ('02')");
+            Assert.Equal("02", At(bl.GetAllCoInfo("02"), "CO_CODE"));
         }
 
         [Fact]

@@ -155,6 +155,20 @@ namespace GLSetup.Tests
         }
 
         [Fact]
+        public void DefaultVoucherGridCountsTheVouchersItLists()
+        {
+            SqlHelper.Execute("INSERT INTO GL_DFLTACCVCHR (DAC_CO_CODE, DAC_VCHR_NO, DAC_VCHRTYPE, DAC_VCHR_DESC, DAC_VCHRTITLE, DAC_SEQ) VALUES "
+                + "('01', 'RENT', 'JV', 'Rent', 'Generic rent', 1), ('01', 'RENT', 'JV', 'Rent', 'Generic rent', 2), ('01', 'PAY', 'CP', 'Pay', 'Pay', 1)");
+            VoucherEntry bl = new VoucherEntry();
+            IEnvelope page = bl.GridPopulationResult(0, 10, null, null);
+            Assert.Equal(new[] { "RENT" }, Col(page, "DAC_VCHR_NO"));
+            Assert.Equal(1, page.GetDetail());
+            page = bl.GridPopulationResult(0, 10, "R", null);
+            Assert.Equal(new[] { "RENT" }, Col(page, "DAC_VCHR_NO"));
+            Assert.Equal(1, page.GetDetail());
+        }
+
+        [Fact]
         public void ConfigureFlagsArePreferenceValues()
         {
             SqlHelper.Execute("INSERT INTO GL_PREFMASTER (PM_PROPERTY_CODE, PM_PRG_CODE, PM_VALUE) VALUES ('DUPACC', 'VE', '1')");
