@@ -455,17 +455,19 @@ namespace GLSetup
                     // number, so repeated rows for one voucher collapse only when all five columns
                     // agree. ToList loads every matching row, and Take and Skip then cut the page
                     // in memory.
-                    var l3 = ISHERP.GL_DFLTACCVCHR.Where(a => a.DAC_VCHR_NO.StartsWith(FilterCode) && a.DAC_VCHRTITLE.StartsWith(FilterDesc)).Select(m => new { DAC_CO_CODE = m.DAC_CO_CODE, DAC_VCHR_NO = m.DAC_VCHR_NO, DAC_VCHRTYPE = m.DAC_VCHRTYPE, DAC_VCHR_DESC = m.DAC_VCHR_DESC, DAC_VCHRTITLE = m.DAC_VCHRTITLE }).Distinct().OrderBy(x => x.DAC_VCHR_NO).ToList().Take(count).Skip(PageIndex);
+                    var rows = ISHERP.GL_DFLTACCVCHR.Where(a => a.DAC_VCHR_NO.StartsWith(FilterCode) && a.DAC_VCHRTITLE.StartsWith(FilterDesc)).Select(m => new { DAC_CO_CODE = m.DAC_CO_CODE, DAC_VCHR_NO = m.DAC_VCHR_NO, DAC_VCHRTYPE = m.DAC_VCHRTYPE, DAC_VCHR_DESC = m.DAC_VCHR_DESC, DAC_VCHRTITLE = m.DAC_VCHRTITLE }).Distinct();
+                    var l3 = rows.OrderBy(x => x.DAC_VCHR_NO).ToList().Take(count).Skip(PageIndex);
                     // The count takes the same distinct rows as the page.
-                    maxPageCount = ISHERP.GL_DFLTACCVCHR.Where(usek => usek.DAC_VCHR_NO.StartsWith(FilterCode) && usek.DAC_VCHRTITLE.StartsWith(FilterDesc)).Select(m => new { DAC_CO_CODE = m.DAC_CO_CODE, DAC_VCHR_NO = m.DAC_VCHR_NO, DAC_VCHRTYPE = m.DAC_VCHRTYPE, DAC_VCHR_DESC = m.DAC_VCHR_DESC, DAC_VCHRTITLE = m.DAC_VCHRTITLE }).Distinct().Count();
+                    maxPageCount = rows.Count();
                     dst.Tables.Add(iSherp_Core.Utilities.LinqToDataTable(l3, "GL_DFLTACCVCHR"));
                 }
                 else
                 {
                     // With no filters, only vouchers whose title starts with "Generic" are listed.
-                    var l3 = ISHERP.GL_DFLTACCVCHR.Where(a => a.DAC_VCHRTITLE.StartsWith("Generic")).Select(m => new { DAC_CO_CODE = m.DAC_CO_CODE, DAC_VCHR_NO = m.DAC_VCHR_NO, DAC_VCHRTYPE = m.DAC_VCHRTYPE, DAC_VCHR_DESC = m.DAC_VCHR_DESC, DAC_VCHRTITLE = m.DAC_VCHRTITLE }).Distinct().OrderBy(x => x.DAC_VCHR_NO).ToList().Take(count).Skip(PageIndex);
+                    var rows = ISHERP.GL_DFLTACCVCHR.Where(a => a.DAC_VCHRTITLE.StartsWith("Generic")).Select(m => new { DAC_CO_CODE = m.DAC_CO_CODE, DAC_VCHR_NO = m.DAC_VCHR_NO, DAC_VCHRTYPE = m.DAC_VCHRTYPE, DAC_VCHR_DESC = m.DAC_VCHR_DESC, DAC_VCHRTITLE = m.DAC_VCHRTITLE }).Distinct();
+                    var l3 = rows.OrderBy(x => x.DAC_VCHR_NO).ToList().Take(count).Skip(PageIndex);
                     // This total counts the same distinct rows, under the same title filter.
-                    maxPageCount = ISHERP.GL_DFLTACCVCHR.Where(usek => usek.DAC_VCHRTITLE.StartsWith("Generic")).Select(m => new { DAC_CO_CODE = m.DAC_CO_CODE, DAC_VCHR_NO = m.DAC_VCHR_NO, DAC_VCHRTYPE = m.DAC_VCHRTYPE, DAC_VCHR_DESC = m.DAC_VCHR_DESC, DAC_VCHRTITLE = m.DAC_VCHRTITLE }).Distinct().Count();
+                    maxPageCount = rows.Count();
                     dst.Tables.Add(iSherp_Core.Utilities.LinqToDataTable(l3, "GL_DFLTACCVCHR"));
                 }
 
