@@ -45,7 +45,7 @@ CREATE TABLE IF NOT EXISTS GL_VCHRTYPE (VT_CO_CODE TEXT, VT_SITE_CODE TEXT, VT_C
 CREATE TABLE IF NOT EXISTS GL_COA (COA_CO_CODE TEXT, COA_CODE TEXT, COA_TITLE TEXT, COA_PARENT TEXT, COA_LEVEL INTEGER,
     COA_TYPE TEXT, COA_NATURE INTEGER, COA_ACC_TYPE TEXT, COA_STATUS TEXT, COA_OPEN_ITEM TEXT, PRIMARY KEY (COA_CO_CODE, COA_CODE));
 
--- General-ledger setup lists (issue 3)
+-- General-ledger setup lists
 CREATE TABLE IF NOT EXISTS GL_SEGMENT (SG_CODE TEXT PRIMARY KEY, SG_DESC TEXT);
 CREATE TABLE IF NOT EXISTS GL_FREIGHTZONE (FZ_CODE TEXT PRIMARY KEY, FZ_DESC TEXT);
 CREATE TABLE IF NOT EXISTS GL_DEPARTMENT (DEP_CO_CODE TEXT, DEP_CODE TEXT, DEP_DESC TEXT, PRIMARY KEY (DEP_CO_CODE, DEP_CODE));
@@ -61,7 +61,7 @@ CREATE TABLE IF NOT EXISTS GL_BANK (BK_CO_CODE TEXT, BK_CODE TEXT, BK_TITLE TEXT
 CREATE TABLE IF NOT EXISTS GL_WHTAX (WT_CO_CODE TEXT, WT_CODE TEXT, WT_DESC TEXT, WT_PS_CODE TEXT, WT_RATE NUMERIC, WT_LIMIT NUMERIC, WT_ACC_CODE TEXT,
     PRIMARY KEY (WT_CO_CODE, WT_CODE));
 
--- Currencies, rate types and voucher types (issue 4)
+-- Currencies, rate types and voucher types
 CREATE TABLE IF NOT EXISTS GL_FC_RATE_TYPE (FCT_CODE TEXT PRIMARY KEY, FCT_DESC TEXT);
 CREATE TABLE IF NOT EXISTS GL_FCRATEDATE (FRD_CO_CODE TEXT, FRD_SITE_CODE TEXT, FRD_YEAR TEXT, FRD_CURR_CODE TEXT, FRD_FCT_CODE TEXT,
     FRD_DATE DATE, FRD_RATE NUMERIC, PRIMARY KEY (FRD_CO_CODE, FRD_SITE_CODE, FRD_CURR_CODE, FRD_FCT_CODE, FRD_DATE));
@@ -75,7 +75,7 @@ CREATE TABLE IF NOT EXISTS GL_VCHRTYPEUSER (VTU_CO_CODE TEXT, VTU_VCHRTYPE TEXT,
 CREATE TABLE IF NOT EXISTS GL_DFLTACCVCHR (DAC_CO_CODE TEXT, DAC_VCHR_NO TEXT, DAC_VCHRTYPE TEXT, DAC_VCHR_DESC TEXT, DAC_VCHRTITLE TEXT,
     DAC_SEQ INTEGER, DAC_ACC_CODE TEXT, DAC_DEBIT NUMERIC, DAC_CREDIT NUMERIC, PRIMARY KEY (DAC_CO_CODE, DAC_VCHR_NO, DAC_SEQ));
 
--- Chart of accounts, secondary chart, relations and protected accounts (issue 5)
+-- Chart of accounts, secondary chart, relations and protected accounts
 -- GL_COA above: an account's code is its parent's code followed by its level's digits; COA_TYPE H (header) or
 -- D (detail), COA_STATUS A (active) or I (inactive), COA_ACC_TYPE B (bank) or S (supplier) among others.
 -- The secondary chart, and its relations: the accounts each secondary account stands for, an account under one at most.
@@ -86,7 +86,7 @@ CREATE TABLE IF NOT EXISTS GL_SECCOADTL (SCD_CO_CODE TEXT, SCD_SCOA_CODE TEXT, S
 CREATE TABLE IF NOT EXISTS GL_PROTECACC (PA_CO_CODE TEXT, PA_VT_CODE TEXT, PA_ACC_CODE TEXT, PA_USR_ID TEXT,
     PRIMARY KEY (PA_CO_CODE, PA_VT_CODE, PA_ACC_CODE));
 
--- Cost centres and analysis codes (issue 6)
+-- Cost centres and analysis codes
 CREATE TABLE IF NOT EXISTS GL_COSTCENTER (CC_CO_CODE TEXT, CC_CODE TEXT, CC_DESC TEXT, CC_TYPE TEXT, CC_STATUS TEXT,
     PRIMARY KEY (CC_CO_CODE, CC_CODE));
 CREATE TABLE IF NOT EXISTS GL_ANALYSIS1 (ANA1_CO_CODE TEXT, ANA1_CODE TEXT, ANA1_DESC TEXT, PRIMARY KEY (ANA1_CO_CODE, ANA1_CODE));
@@ -95,7 +95,7 @@ CREATE TABLE IF NOT EXISTS GL_ANALYSIS3 (ANA3_CO_CODE TEXT, ANA3_CODE TEXT, ANA3
 CREATE TABLE IF NOT EXISTS GL_ANALYSIS4 (ANA4_CO_CODE TEXT, ANA4_CODE TEXT, ANA4_DESC TEXT, PRIMARY KEY (ANA4_CO_CODE, ANA4_CODE));
 CREATE TABLE IF NOT EXISTS GL_ANALYSIS5 (ANA5_CO_CODE TEXT, ANA5_CODE TEXT, ANA5_DESC TEXT, PRIMARY KEY (ANA5_CO_CODE, ANA5_CODE));
 
--- The ledger: vouchers (issue 7)
+-- The ledger: vouchers
 -- Every job that posts writes its voucher here: the header into GL_VCHRMASTER, its lines into GL_VCHRDETAIL.
 CREATE TABLE IF NOT EXISTS GL_VCHRMASTER (VM_CO_CODE TEXT, VM_SITE_CODE TEXT, VM_VCHR_TYPE TEXT, VM_YEAR TEXT, VM_PER NUMERIC,
     VM_NO TEXT, VM_DT DATE, VM_DT_HIJ TEXT, VM_DESC TEXT, VM_DESC_ARB TEXT, VM_ACCRU_TAG TEXT, VM_PST_TAG TEXT DEFAULT '0',
@@ -132,7 +132,7 @@ CREATE TABLE IF NOT EXISTS GL_VCHRDOC (VDC_CO_CODE TEXT, VDC_VCHR_TYPE TEXT, VDC
 CREATE TABLE IF NOT EXISTS GL_TRACKLOG (TL_CO_CODE TEXT, TL_PRGID NUMERIC, TL_DOCTYPE TEXT, TL_NO TEXT, TL_USR_ID TEXT, TL_DATE DATE,
     TL_DESC TEXT, PRIMARY KEY (TL_CO_CODE, TL_PRGID, TL_DOCTYPE, TL_NO));
 
--- Users, groups and access rights (issue 8)
+-- Users, groups and access rights
 -- GL_USER above: USR_UG_CODE the user's group, USR_DEP_CODE and USR_DESG_CODE department and designation.
 CREATE TABLE IF NOT EXISTS GL_USERGROUP (UG_CODE TEXT PRIMARY KEY, UG_TITLE TEXT);
 -- The program's windows, by the text they show.
@@ -141,7 +141,7 @@ CREATE TABLE IF NOT EXISTS GL_WINDOW (WIN_ID INTEGER PRIMARY KEY, WIN_TEXT TEXT)
 CREATE TABLE IF NOT EXISTS GL_GROUPACCESS (GA_CO_CODE TEXT, GA_UG_CODE TEXT, GA_KIND TEXT, GA_CODE TEXT,
     PRIMARY KEY (GA_CO_CODE, GA_UG_CODE, GA_KIND, GA_CODE));
 
--- Cheque payments (issue 9)
+-- Cheque payments
 -- A cheque (serial CHQ_NO in its company and year) and its rows: each table keyed by the cheque's company, year,
 -- bank, voucher type and serial. CHQ_STATUS 'I' issued, 'C' cancelled; CHQ_APP_CODE the application that wrote it,
 -- 'GL' or 'AP'. Its voucher is CHQ_VCHR_NO in the ledger, whose lines carry VD_LINE_TYPE 'B' (bank), 'P' (payee),
@@ -169,7 +169,7 @@ CREATE TABLE IF NOT EXISTS GL_SUPPWHT (SW_CO_CODE TEXT, SW_SUPP_CODE TEXT, SW_YE
     PRIMARY KEY (SW_CO_CODE, SW_SUPP_CODE, SW_YEAR, SW_WHT_CODE));
 CREATE TABLE IF NOT EXISTS GL_WHTRANGE (WR_CO_CODE TEXT, WR_STATUS TEXT, WR_FROM NUMERIC, WR_TO NUMERIC, WR_RATE NUMERIC);
 
--- Bills, receipts, knock-off and bank reconciliation (issue 10)
+-- Bills, receipts, knock-off and bank reconciliation
 -- Bills: a supplier's bill (BM_TYPE 'S') or a customer's invoice ('C') of a document type (AP_DOCTYPE), numbered per period
 -- or per year, BM_PURCHASE '1' when a purchase made it; its lines. GL_VCHRTRACK: the voucher that a document posted.
 CREATE TABLE IF NOT EXISTS AP_BILLMST (BM_CO_CODE TEXT, BM_SITE_CODE TEXT, BM_YEAR TEXT, BM_PER NUMERIC, BM_NO TEXT, BM_DOC_TYPE NUMERIC,
@@ -196,11 +196,11 @@ CREATE TABLE IF NOT EXISTS AR_REVTYPE (RT_CODE TEXT PRIMARY KEY, RT_DESC TEXT);
 -- voucher type TK_VCHR_TYPE, against a credit line TK_TGT_...); posting it (TK_PST_TAG '1') adds TK_AMOUNT to both lines'
 -- VD_SETOFF_AMT. Bank reconciliation marks lines in VD_RECON_TAG and VD_RECON_DT, and VD_ISSUED_TAG, _DT and _BY.
 
--- Budgets and period processes (issue 11)
+-- Budgets and period processes
 -- Locked dates: no voucher of application CD_APP_CODE ('GL', 'AP', 'AR') may be dated CD_DATE.
 CREATE TABLE IF NOT EXISTS GL_CLOSEDDATE (CD_CO_CODE TEXT, CD_DATE DATE, CD_APP_CODE TEXT, PRIMARY KEY (CD_CO_CODE, CD_DATE, CD_APP_CODE));
 -- Also here: GL_CALENDAR.CAL_YEAREND (the year end's status), GL_CALPERIOD.CP_CLOSED ('1' once the period end has closed
--- it) and CP_CLOSEDBY, GL_COA.COA_NATURE (income, expense ..., as issue 5 keeps it).
+-- it) and CP_CLOSEDBY, GL_COA.COA_NATURE (income, expense ..., as the chart of accounts keeps it).
 -- Budget lines: original (BG_TYPE 'O') or revised ('R'), by account, cost centre or both. BG_PERIOD is how the
 -- budget is kept (the caller's code for by period or for the year), BG_PER the period; BG_SEQ_NO numbers the lines.
 CREATE TABLE IF NOT EXISTS GL_BUDGET (BG_CO_CODE TEXT, BG_SITE_CODE TEXT, BG_YEAR TEXT, BG_PERIOD TEXT, BG_PER NUMERIC, BG_TYPE TEXT,
@@ -211,7 +211,7 @@ CREATE TABLE IF NOT EXISTS GL_BUDGET (BG_CO_CODE TEXT, BG_SITE_CODE TEXT, BG_YEA
 CREATE TABLE IF NOT EXISTS GL_TRACKPROCESS (TP_CO_CODE TEXT, TP_SITE_CODE TEXT, TP_VCHRTYPE TEXT, TP_YEAR TEXT, TP_PERIOD NUMERIC,
     TP_VCHRNO TEXT, PRIMARY KEY (TP_CO_CODE, TP_SITE_CODE, TP_VCHRTYPE, TP_YEAR, TP_PERIOD, TP_VCHRNO));
 
--- Payables setup (issue 13)
+-- Payables setup
 -- AP_SUPPLIER: a tree of categories and accounts for each supplier type (SUP_TYPE, an AP_SUPPTYPE code).
 CREATE TABLE IF NOT EXISTS AP_SUPPLIER (SUP_CO_CODE TEXT, SUP_TYPE TEXT, SUP_CODE TEXT, SUP_TITLE TEXT, SUP_LEVEL INTEGER,
     SUP_CITY TEXT, SUP_NATURE TEXT, SUP_WHT TEXT, PRIMARY KEY (SUP_CO_CODE, SUP_TYPE, SUP_CODE));
@@ -229,7 +229,7 @@ CREATE TABLE IF NOT EXISTS AP_DOCUSER (DSU_CO_CODE TEXT, DSU_SITE_CODE TEXT, DSU
 CREATE TABLE IF NOT EXISTS AP_CASHBANK (CB_CO_CODE TEXT, CB_CODE TEXT, CB_TITLE TEXT, CB_TYPE TEXT, PRIMARY KEY (CB_CO_CODE, CB_CODE));
 CREATE TABLE IF NOT EXISTS AP_PSTDTDCHQ (PDC_CO_CODE TEXT, PDC_CODE TEXT, PDC_TITLE TEXT, PRIMARY KEY (PDC_CO_CODE, PDC_CODE));
 
--- Payables transactions (issue 14)
+-- Payables transactions
 -- Suppliers' debit and credit notes (DNM_TYPE 'D' or 'C') of a document type (AP_DOCTYPE) to a party (GL_CUSTSUPP), and their
 -- lines; bills are in AP_BILLMST. GL_VCHRTRACK names the voucher that a bill or note posted.
 CREATE TABLE IF NOT EXISTS AP_DNMASTER (DNM_CO_CODE TEXT, DNM_SITE_CODE TEXT, DNM_YEAR TEXT, DNM_PER NUMERIC, DNM_NO TEXT, DNM_TYPE TEXT,
@@ -246,7 +246,7 @@ CREATE TABLE IF NOT EXISTS AP_PAYMENT (PAY_CO_CODE TEXT, PAY_SITE_CODE TEXT, PAY
 CREATE TABLE IF NOT EXISTS AP_TAXCHALLAN (TCH_CO_CODE TEXT, TCH_CODE TEXT, TCH_TITLE TEXT, TCH_AMOUNT NUMERIC, TCH_CPR_NO TEXT,
     TCH_RECV_DT DATE, PRIMARY KEY (TCH_CO_CODE, TCH_CODE));
 
--- Payables reports (issue 15)
+-- Payables reports
 CREATE TABLE IF NOT EXISTS AP_UNIT (UN_CO_CODE TEXT, UN_CODE TEXT, UN_TITLE TEXT, PRIMARY KEY (UN_CO_CODE, UN_CODE));
 -- A tax payment challan (AP_TAXCHALLAN) pays withholding-tax deductions of cheques (GL_CHQWHT): its lines name each by
 -- the cheque's key (TCD_NO its serial) and tax, a deduction in one challan at most; its bank row, the bank and cheque paid with.
@@ -256,7 +256,7 @@ CREATE TABLE IF NOT EXISTS AP_TAXCHALLANDTL (TCD_CO_CODE TEXT, TCD_TCH_CODE TEXT
 CREATE TABLE IF NOT EXISTS AP_TAXCHALLANBANK (TCB_CO_CODE TEXT, TCB_TCH_CODE TEXT, TCB_BANK_CODE TEXT, TCB_CHQ_NO TEXT, TCB_DT DATE,
     PRIMARY KEY (TCB_CO_CODE, TCB_TCH_CODE));
 
--- Receivables (issue 16)
+-- Receivables
 -- Customers are GL_CUSTSUPP rows of CS_TYPE 'C', each its own account in the ledger; their bills and debit and credit
 -- notes are the payables' (AP_BILLMST, AP_DNMASTER; DNM_VERIFIED '1' once a note is verified), their knock-off the
 -- ledger's (GL_TRACKKNOCKOFF, VD_SETOFF_AMT). Invoices of a document type (AP_DOCTYPE) and their lines; posting an
