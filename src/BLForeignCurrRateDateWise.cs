@@ -95,16 +95,16 @@ namespace GLSetup
                 {
                     // ToList loads every matching row before Take and Skip, so paging happens in
                     // memory; Take(end) then Skip(offset) returns rows offset to end-1.
-                    var list = _objiSherp.GL_FC_RATE_TYPE.Where(useGL => useGL.FCT_CODE.StartsWith(FilterCode) && useGL.FCT_DESC.StartsWith(FilterDesc)).OrderBy(x => x.FCT_CODE).ToList().Take(PageEnd).Skip(PageIndex);
+                    var list = _objiSherp.GL_FC_RATE_TYPE.Where(x => x.FCT_CODE.StartsWith(FilterCode) && x.FCT_DESC.StartsWith(FilterDesc)).OrderBy(x => x.FCT_CODE).ToList().Take(PageEnd).Skip(PageIndex);
                     // The count uses the same filter without paging, so the grid can show the
                     // total number of pages.
-                    cnt = _objiSherp.GL_FC_RATE_TYPE.Where(usek => usek.FCT_CODE.StartsWith(FilterCode) && usek.FCT_DESC.StartsWith(FilterDesc)).Count();
+                    cnt = _objiSherp.GL_FC_RATE_TYPE.Where(x => x.FCT_CODE.StartsWith(FilterCode) && x.FCT_DESC.StartsWith(FilterDesc)).Count();
                     ds.Tables.Add(iSherp_Core.Utilities.LinqToDataTable(list, "GL_FC_RATE_TYPE"));
                 }
                 else
                 {
-                    var list = _objiSherp.GL_FC_RATE_TYPE.Select(useGL => useGL).OrderBy(x => x.FCT_CODE).ToList().Take(PageEnd).Skip(PageIndex);
-                    cnt = _objiSherp.GL_FC_RATE_TYPE.Select(usek => usek).Count();
+                    var list = _objiSherp.GL_FC_RATE_TYPE.OrderBy(x => x.FCT_CODE).ToList().Take(PageEnd).Skip(PageIndex);
+                    cnt = _objiSherp.GL_FC_RATE_TYPE.Count();
                     ds.Tables.Add(iSherp_Core.Utilities.LinqToDataTable(list, "GL_FC_RATE_TYPE"));
                 }
 

@@ -44,8 +44,8 @@ namespace GLSetup
 
         public IEnvelope GetAll(IEnvelope _envelope)
         {
-            IDBFCRateType ALLRolePermissions = new GLDataLayer.FCRateType();
-            return ALLRolePermissions.SelectAll(_envelope);
+            IDBFCRateType iAllFCRateTypes = new GLDataLayer.FCRateType();
+            return iAllFCRateTypes.SelectAll(_envelope);
         }
 
         /// <summary>
@@ -103,22 +103,22 @@ namespace GLSetup
 
                         // ToList loads every matching row before Take and Skip run, so the paging
                         // happens in memory.
-                        var LINQSqLQuery = ctx.GL_FC_RATE_TYPE.Where(useGL => useGL.FCT_CODE.ToLower().Contains(FilterCode) || useGL.FCT_DESC.ToLower().Contains(FilterDesc.ToLower())).OrderBy(x => x.FCT_CODE).ToList().Take(AvailableRecords).Skip(PageIndex);
+                        var LINQSqLQuery = ctx.GL_FC_RATE_TYPE.Where(x => x.FCT_CODE.ToLower().Contains(FilterCode) || x.FCT_DESC.ToLower().Contains(FilterDesc.ToLower())).OrderBy(x => x.FCT_CODE).ToList().Take(AvailableRecords).Skip(PageIndex);
                         // Each branch counts the rows its own filter selects.
-                        intReocrdCount = ctx.GL_FC_RATE_TYPE.Where(usek => usek.FCT_CODE.ToLower().Contains(FilterCode) || usek.FCT_DESC.ToLower().Contains(FilterDesc.ToLower())).Count();
+                        intReocrdCount = ctx.GL_FC_RATE_TYPE.Where(x => x.FCT_CODE.ToLower().Contains(FilterCode) || x.FCT_DESC.ToLower().Contains(FilterDesc.ToLower())).Count();
                         ds.Tables.Add(Utilities.LinqToDataTable(LINQSqLQuery, "GL_FC_RATE_TYPE"));
                     }
                     else if ((FilterCode == "" || FilterCode == null) && (FilterDesc != "" || FilterDesc != null))
                     {
-                        var LINQSqLQuery = ctx.GL_FC_RATE_TYPE.Where(useGL => useGL.FCT_DESC.ToLower().Contains(FilterDesc.ToLower())).OrderBy(x => x.FCT_CODE).ToList().Take(AvailableRecords).Skip(PageIndex);
-                        intReocrdCount = ctx.GL_FC_RATE_TYPE.Where(usek => usek.FCT_DESC.ToLower().Contains(FilterDesc.ToLower())).Count();
+                        var LINQSqLQuery = ctx.GL_FC_RATE_TYPE.Where(x => x.FCT_DESC.ToLower().Contains(FilterDesc.ToLower())).OrderBy(x => x.FCT_CODE).ToList().Take(AvailableRecords).Skip(PageIndex);
+                        intReocrdCount = ctx.GL_FC_RATE_TYPE.Where(x => x.FCT_DESC.ToLower().Contains(FilterDesc.ToLower())).Count();
                         ds.Tables.Add(Utilities.LinqToDataTable(LINQSqLQuery, "GL_FC_RATE_TYPE"));
                     }
 
                     else if ((FilterCode != "" && FilterCode != null) && (FilterDesc == "" || FilterDesc == null))
                     {
-                        var LINQSqLQuery = ctx.GL_FC_RATE_TYPE.Where(useGL => useGL.FCT_CODE.Contains(FilterCode)).OrderBy(x => x.FCT_CODE).ToList().Take(AvailableRecords).Skip(PageIndex);
-                        intReocrdCount = ctx.GL_FC_RATE_TYPE.Where(usek => usek.FCT_CODE.Contains(FilterCode)).Count();
+                        var LINQSqLQuery = ctx.GL_FC_RATE_TYPE.Where(x => x.FCT_CODE.Contains(FilterCode)).OrderBy(x => x.FCT_CODE).ToList().Take(AvailableRecords).Skip(PageIndex);
+                        intReocrdCount = ctx.GL_FC_RATE_TYPE.Where(x => x.FCT_CODE.Contains(FilterCode)).Count();
                         ds.Tables.Add(Utilities.LinqToDataTable(LINQSqLQuery, "GL_FC_RATE_TYPE"));
                     }
 
@@ -128,8 +128,8 @@ namespace GLSetup
 
                     // With no filter, the whole table is ordered by code, loaded into memory, and
                     // then paged.
-                    var LINQSqLQuery = ctx.GL_FC_RATE_TYPE.Select(useGL=>useGL).OrderBy(x => x.FCT_CODE).ToList().Take(AvailableRecords).Skip(PageIndex);
-                    intReocrdCount = ctx.GL_FC_RATE_TYPE.Select(usek => usek).Count();
+                    var LINQSqLQuery = ctx.GL_FC_RATE_TYPE.OrderBy(x => x.FCT_CODE).ToList().Take(AvailableRecords).Skip(PageIndex);
+                    intReocrdCount = ctx.GL_FC_RATE_TYPE.Count();
                     ds.Tables.Add(Utilities.LinqToDataTable(LINQSqLQuery, "GL_FC_RATE_TYPE"));
                 }
 

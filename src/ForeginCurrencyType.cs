@@ -120,9 +120,9 @@ namespace GLSetup
                 if ((!string.IsNullOrEmpty(FilterCode)) && (!string.IsNullOrEmpty(FilterDesc)))
 
                 {
-                    var LINQSqLQuery = ctx.GL_CURRRATE.Where(useGL => useGL.CR_CODE.Contains(FilterCode) && useGL.CR_TITLE.ToLower().Contains(FilterDesc.ToLower())).OrderBy(x => x.CR_CODE).ToList().Take(AvailableRecords).Skip(PageIndex);
+                    var LINQSqLQuery = ctx.GL_CURRRATE.Where(x => x.CR_CODE.Contains(FilterCode) && x.CR_TITLE.ToLower().Contains(FilterDesc.ToLower())).OrderBy(x => x.CR_CODE).ToList().Take(AvailableRecords).Skip(PageIndex);
                     // The total repeats the list filter without paging.
-                    intReocrdCount = ctx.GL_CURRRATE.Where(useGL => useGL.CR_CODE.Contains(FilterCode) && useGL.CR_TITLE.ToLower().Contains(FilterDesc.ToLower())).Count();
+                    intReocrdCount = ctx.GL_CURRRATE.Where(x => x.CR_CODE.Contains(FilterCode) && x.CR_TITLE.ToLower().Contains(FilterDesc.ToLower())).Count();
                     ds.Tables.Add(Utilities.LinqToDataTable(LINQSqLQuery, "GL_CURRRATE"));
                 }
                 else if (!string.IsNullOrEmpty(FilterCode))
@@ -130,10 +130,10 @@ namespace GLSetup
 
                     // Here both sides of the code compare are lowered, so the code filter ignores
                     // case.
-                    var LINQSqLQuery = ctx.GL_CURRRATE.Where(useGL => useGL.CR_CODE.ToLower().Contains(FilterCode.ToLower())).OrderBy(x => x.CR_CODE).ToList().Take(AvailableRecords).Skip(PageIndex);
+                    var LINQSqLQuery = ctx.GL_CURRRATE.Where(x => x.CR_CODE.ToLower().Contains(FilterCode.ToLower())).OrderBy(x => x.CR_CODE).ToList().Take(AvailableRecords).Skip(PageIndex);
                     // The total repeats the list filter without paging, so it matches the number
                     // of rows the filter selects.
-                    intReocrdCount = ctx.GL_CURRRATE.Where(useGL => useGL.CR_CODE.ToLower().Contains(FilterCode.ToLower())).Count();
+                    intReocrdCount = ctx.GL_CURRRATE.Where(x => x.CR_CODE.ToLower().Contains(FilterCode.ToLower())).Count();
                     ds.Tables.Add(Utilities.LinqToDataTable(LINQSqLQuery, "GL_CURRRATE"));
                 }
                 else if (!string.IsNullOrEmpty(FilterDesc))
@@ -166,7 +166,7 @@ namespace GLSetup
                         x.CR_SYMBOL,
                         x.CR_REP_CURRNO
                     }).OrderBy(x => x.CR_CODE).ToList().Take(AvailableRecords).Skip(PageIndex);
-                    intReocrdCount = ctx.GL_CURRRATE.Select(usek => usek).Count();
+                    intReocrdCount = ctx.GL_CURRRATE.Count();
                     ds.Tables.Add(Utilities.LinqToDataTable(LINQSqLQuery, "GL_CURRRATE"));
 
                 }

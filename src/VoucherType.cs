@@ -125,7 +125,7 @@ namespace GLSetup
                     // field. The first ToList runs the query, so every matching row is loaded
                     // before Take and Skip cut out the page in memory. Take(endrow) followed by
                     // Skip(skiprecords) keeps the same rows as Skip then Take.
-                    linqQry = db.GL_VCHRTYPE.Where(useGL => useGL.VT_CODE.ToLower().Contains(FilterCode.ToLower()) && useGL.VT_TITLE.ToLower().Contains(FilterDesc.ToLower())).OrderBy(x => x.VT_CODE).ToList().Take(endrow).Skip(skiprecords).ToList();
+                    linqQry = db.GL_VCHRTYPE.Where(x => x.VT_CODE.ToLower().Contains(FilterCode.ToLower()) && x.VT_TITLE.ToLower().Contains(FilterDesc.ToLower())).OrderBy(x => x.VT_CODE).ToList().Take(endrow).Skip(skiprecords).ToList();
                     // This counts only the rows on the returned page, not all matching rows. On a
                     // last page that is not full, it is smaller than PageSizeCount.
                     recordCount = linqQry.Count();
@@ -135,7 +135,7 @@ namespace GLSetup
                 {
                     // Only the code filter applies here. It is a case-insensitive substring match,
                     // and paging happens in memory as in the first branch.
-                    linqQry = db.GL_VCHRTYPE.Where(useGL => useGL.VT_CODE.ToLower().Contains(FilterCode.ToLower())).OrderBy(x => x.VT_CODE).ToList().Take(endrow).Skip(skiprecords).ToList();
+                    linqQry = db.GL_VCHRTYPE.Where(x => x.VT_CODE.ToLower().Contains(FilterCode.ToLower())).OrderBy(x => x.VT_CODE).ToList().Take(endrow).Skip(skiprecords).ToList();
                     recordCount = linqQry.Count();
                     ds.Tables.Add(Utilities.LinqToDataTable(linqQry, "GL_VCHRTYPE"));
                 }
@@ -145,7 +145,7 @@ namespace GLSetup
 
                     // Only the title filter applies here. Rows are still ordered by code so that
                     // pages stay stable between calls.
-                    linqQry = db.GL_VCHRTYPE.Where(useGL => useGL.VT_TITLE.ToLower().Contains(FilterDesc.ToLower())).OrderBy(x => x.VT_CODE).ToList().Take(endrow).Skip(skiprecords).ToList();
+                    linqQry = db.GL_VCHRTYPE.Where(x => x.VT_TITLE.ToLower().Contains(FilterDesc.ToLower())).OrderBy(x => x.VT_CODE).ToList().Take(endrow).Skip(skiprecords).ToList();
                     recordCount = linqQry.Count();
                     ds.Tables.Add(Utilities.LinqToDataTable(linqQry, "GL_VCHRTYPE"));
                 }
@@ -153,7 +153,7 @@ namespace GLSetup
                 else
                 {
                     // With no filter, the whole table is loaded before paging.
-                    linqQry = db.GL_VCHRTYPE.Select(useGL => useGL).OrderBy(x => x.VT_CODE).ToList().Take(endrow).Skip(skiprecords).ToList();
+                    linqQry = db.GL_VCHRTYPE.OrderBy(x => x.VT_CODE).ToList().Take(endrow).Skip(skiprecords).ToList();
                     recordCount = linqQry.Count();
                     ds.Tables.Add(Utilities.LinqToDataTable(linqQry, "GL_VCHRTYPE"));
                 }
