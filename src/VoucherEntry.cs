@@ -181,16 +181,11 @@ namespace GLSetup
             return oVouechrEntry.CreateVoucher(_envelope);
         }
 
-        /// <summary>
-        /// Code starts as an empty string but is always overwritten by the data-layer result.
-        /// </summary>
         public string GetMaxCode()
         {
-            string Code = "";
             IDBVoucherEntry oVouechrEntry;
             oVouechrEntry = new GLDataLayer.VoucherEntry();
-            Code = oVouechrEntry.GetMaxCode();
-            return Code;
+            return oVouechrEntry.GetMaxCode();
         }
 
         /// <summary>
@@ -199,11 +194,9 @@ namespace GLSetup
         /// </summary>
         public string GetMaxVchrMasterperiodWiseCode(string as_Company, string as_VchrType, string as_Year, int ai_Period)
         {
-            string Code = "";
             IDBVoucherEntry oVouechrEntry;
             oVouechrEntry = new GLDataLayer.VoucherEntry();
-            Code= oVouechrEntry.GetMaxVchrMasterperiodWiseCode(as_Company,as_VchrType,as_Year,ai_Period);
-            return Code;
+            return oVouechrEntry.GetMaxVchrMasterperiodWiseCode(as_Company,as_VchrType,as_Year,ai_Period);
 
         }
 
@@ -212,11 +205,9 @@ namespace GLSetup
         /// </summary>
         public string GetMaxVchrMasterYearWiseCode(string as_Company, string as_VchrType, string as_Year)
         {
-            string Code = "";
             IDBVoucherEntry oVouechrEntry;
             oVouechrEntry = new GLDataLayer.VoucherEntry();
-            Code = oVouechrEntry.GetMaxVchrMasterYearWiseCode(as_Company, as_VchrType, as_Year);
-            return Code;
+            return oVouechrEntry.GetMaxVchrMasterYearWiseCode(as_Company, as_VchrType, as_Year);
         }
 
         /// <summary>
@@ -224,11 +215,9 @@ namespace GLSetup
         /// </summary>
         public string GetMaxVchrMasterDateWiseCode(string as_Company, string as_VchrType, string as_Year, int ai_Period, DateTime adt_date)
         {
-            string Code = "";
             IDBVoucherEntry oVouechrEntry;
             oVouechrEntry = new GLDataLayer.VoucherEntry();
-            Code = oVouechrEntry.GetMaxVchrMasterDateWiseCode(as_Company,as_VchrType,as_Year,ai_Period,adt_date);
-            return Code;
+            return oVouechrEntry.GetMaxVchrMasterDateWiseCode(as_Company,as_VchrType,as_Year,ai_Period,adt_date);
         }
 
         public string GetCostCenterTitle(string p_AccCode)
@@ -417,16 +406,13 @@ namespace GLSetup
         }
 
         /// <summary>
-        /// Returns the exchange-rate base parameter as an int; it starts at zero and is replaced by
-        /// the data-layer value.
+        /// Returns the exchange-rate base parameter as an int.
         /// </summary>
         public int GetParExchRateBase()
         {
-            int Code = 0;
             IDBVoucherEntry oVouechrEntry;
             oVouechrEntry = new GLDataLayer.VoucherEntry();
-            Code = oVouechrEntry.GetParExchRateBase();
-            return Code;
+            return oVouechrEntry.GetParExchRateBase();
         }
 
         public IEnvelope GridPopulationResult(int PageIndex, int PageSizeCount, string FilterCode, string FilterDesc)
@@ -442,7 +428,7 @@ namespace GLSetup
                 // so rows 50 to 74 are returned.
                 int count = PageIndex + PageSizeCount;
                 IEnvelope _envelope = new Envelope();
-                int maxPageCount = 0;
+                int recordCount = 0;
                 DataSet dst = new DataSet();
 
                 // The filtered branch runs when either filter is non-empty. Both StartsWith
@@ -456,25 +442,25 @@ namespace GLSetup
                     // agree. ToList loads every matching row, and Take and Skip then cut the page
                     // in memory.
                     var rows = ISHERP.GL_DFLTACCVCHR.Where(a => a.DAC_VCHR_NO.StartsWith(FilterCode) && a.DAC_VCHRTITLE.StartsWith(FilterDesc)).Select(m => new { DAC_CO_CODE = m.DAC_CO_CODE, DAC_VCHR_NO = m.DAC_VCHR_NO, DAC_VCHRTYPE = m.DAC_VCHRTYPE, DAC_VCHR_DESC = m.DAC_VCHR_DESC, DAC_VCHRTITLE = m.DAC_VCHRTITLE }).Distinct();
-                    var l3 = rows.OrderBy(x => x.DAC_VCHR_NO).ToList().Take(count).Skip(PageIndex);
+                    var page = rows.OrderBy(x => x.DAC_VCHR_NO).ToList().Take(count).Skip(PageIndex);
                     // The count takes the same distinct rows as the page.
-                    maxPageCount = rows.Count();
-                    dst.Tables.Add(iSherp_Core.Utilities.LinqToDataTable(l3, "GL_DFLTACCVCHR"));
+                    recordCount = rows.Count();
+                    dst.Tables.Add(iSherp_Core.Utilities.LinqToDataTable(page, "GL_DFLTACCVCHR"));
                 }
                 else
                 {
                     // With no filters, only vouchers whose title starts with "Generic" are listed.
                     var rows = ISHERP.GL_DFLTACCVCHR.Where(a => a.DAC_VCHRTITLE.StartsWith("Generic")).Select(m => new { DAC_CO_CODE = m.DAC_CO_CODE, DAC_VCHR_NO = m.DAC_VCHR_NO, DAC_VCHRTYPE = m.DAC_VCHRTYPE, DAC_VCHR_DESC = m.DAC_VCHR_DESC, DAC_VCHRTITLE = m.DAC_VCHRTITLE }).Distinct();
-                    var l3 = rows.OrderBy(x => x.DAC_VCHR_NO).ToList().Take(count).Skip(PageIndex);
+                    var page = rows.OrderBy(x => x.DAC_VCHR_NO).ToList().Take(count).Skip(PageIndex);
                     // This total counts the same distinct rows, under the same title filter.
-                    maxPageCount = rows.Count();
-                    dst.Tables.Add(iSherp_Core.Utilities.LinqToDataTable(l3, "GL_DFLTACCVCHR"));
+                    recordCount = rows.Count();
+                    dst.Tables.Add(iSherp_Core.Utilities.LinqToDataTable(page, "GL_DFLTACCVCHR"));
                 }
 
                 // The page of rows goes in as the master and the total as the detail. Callers read
                 // the total from the detail to work out the page count.
                 _envelope.SetMaster(dst);
-                _envelope.SetDetail(maxPageCount);
+                _envelope.SetDetail(recordCount);
                 return _envelope;
             }
 

@@ -148,15 +148,13 @@ namespace GLSetup.Processes
         public int CreateVoucher(IEnvelope _envelope)
         {
             IDBTemporaryYearEnd db_iface = new TemporaryYearEnd_DL();
-            int returnValue = db_iface.CreateVoucher(_envelope);
-            return returnValue;
+            return db_iface.CreateVoucher(_envelope);
         }
 
         public int CreateVoucherMaster(IEnvelope _envelope)
         {
             IDBTemporaryYearEnd db_iface = new TemporaryYearEnd_DL();
-            int returnValue = db_iface.CreateVoucherMaster(_envelope);
-            return returnValue;
+            return db_iface.CreateVoucherMaster(_envelope);
         }
 
 
