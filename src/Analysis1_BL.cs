@@ -19,8 +19,8 @@ namespace GLSetup
         }
         public int Edit(IEnvelope _envelope)
         {
-            IDBAnalysis1 Deleteanalysis1 = new GLDataLayer.Analysis1_DL();
-            return Deleteanalysis1.Update(_envelope);
+            IDBAnalysis1 objDL = new GLDataLayer.Analysis1_DL();
+            return objDL.Update(_envelope);
         }
 
         /// <summary>
@@ -34,14 +34,14 @@ namespace GLSetup
 
         public IEnvelope GetallAnalysis1()
         {
-            IDBAnalysis1 Deleteanalysis1 = new GLDataLayer.Analysis1_DL();
-            return Deleteanalysis1.GetallAnalysis1();
+            IDBAnalysis1 objDL = new GLDataLayer.Analysis1_DL();
+            return objDL.GetallAnalysis1();
         }
 
         public IEnvelope GetAnaly1ByCode(string analy1_code)
         {
-            IDBAnalysis1 Deleteanalysis1 = new GLDataLayer.Analysis1_DL();
-            return Deleteanalysis1.GetAnaly1ByCode(analy1_code);
+            IDBAnalysis1 objDL = new GLDataLayer.Analysis1_DL();
+            return objDL.GetAnaly1ByCode(analy1_code);
         }
 
         public IEnvelope GetByID(IEnvelope _envelope)
@@ -55,20 +55,20 @@ namespace GLSetup
         /// </summary>
         public string GetMaxCode()
         {
-            IDBAnalysis1 Deleteanalysis1 = new GLDataLayer.Analysis1_DL();
-            return Deleteanalysis1.GetMaxCode();
+            IDBAnalysis1 objDL = new GLDataLayer.Analysis1_DL();
+            return objDL.GetMaxCode();
         }
 
         public IEnvelope GetParameters()
         {
-            IDBAnalysis1 Deleteanalysis1 = new GLDataLayer.Analysis1_DL();
-            return Deleteanalysis1.GetParameters();
+            IDBAnalysis1 objDL = new GLDataLayer.Analysis1_DL();
+            return objDL.GetParameters();
         }
 
         public IEnvelope GetRptData(string CompanyCode)
         {
-            IDBAnalysis1 Deleteanalysis1 = new GLDataLayer.Analysis1_DL();
-            return Deleteanalysis1.GetRptData(CompanyCode);
+            IDBAnalysis1 objDL = new GLDataLayer.Analysis1_DL();
+            return objDL.GetRptData(CompanyCode);
         }
 
         /// <summary>
@@ -77,14 +77,14 @@ namespace GLSetup
         /// </summary>
         public IEnvelope GridPopulationResult(int _Pageindex, int _pagesize, string FilterCode, string FilterDesc)
         {
-            IDBAnalysis1 Deleteanalysis1 = new GLDataLayer.Analysis1_DL();
-            return Deleteanalysis1.GridPopulationResult(_Pageindex,_pagesize, FilterCode, FilterDesc);
+            IDBAnalysis1 objDL = new GLDataLayer.Analysis1_DL();
+            return objDL.GridPopulationResult(_Pageindex,_pagesize, FilterCode, FilterDesc);
         }
 
         public int Insert(IEnvelope _envelope)
         {
-            IDBAnalysis1 Deleteanalysis1 = new GLDataLayer.Analysis1_DL();
-            return Deleteanalysis1.Create(_envelope);
+            IDBAnalysis1 objDL = new GLDataLayer.Analysis1_DL();
+            return objDL.Create(_envelope);
         }
 
         /// <summary>

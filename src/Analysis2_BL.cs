@@ -18,8 +18,8 @@ namespace GLSetup
         }
         public int Edit(IEnvelope _envelope)
         {
-            IDBAnalysis2 Deleteanalysis2 = new GLDataLayer.Analysis2_DL();
-            return Deleteanalysis2.Update(_envelope);
+            IDBAnalysis2 objDL = new GLDataLayer.Analysis2_DL();
+            return objDL.Update(_envelope);
         }
 
         /// <summary>
@@ -33,14 +33,14 @@ namespace GLSetup
 
         public IEnvelope GetallAnalysis2()
         {
-            IDBAnalysis2 Deleteanalysis2 = new GLDataLayer.Analysis2_DL();
-            return Deleteanalysis2.GetallAnalysis2();
+            IDBAnalysis2 objDL = new GLDataLayer.Analysis2_DL();
+            return objDL.GetallAnalysis2();
         }
 
         public IEnvelope GetAnaly2ByCode(string analy2_code)
         {
-            IDBAnalysis2 Deleteanalysis2 = new GLDataLayer.Analysis2_DL();
-            return Deleteanalysis2.GetAnaly2ByCode(analy2_code);
+            IDBAnalysis2 objDL = new GLDataLayer.Analysis2_DL();
+            return objDL.GetAnaly2ByCode(analy2_code);
         }
 
 
@@ -54,8 +54,8 @@ namespace GLSetup
         /// </summary>
         public string GetMaxCode()
         {
-            IDBAnalysis2 Deleteanalysis2 = new GLDataLayer.Analysis2_DL();
-            return Deleteanalysis2.GetMaxCode();
+            IDBAnalysis2 objDL = new GLDataLayer.Analysis2_DL();
+            return objDL.GetMaxCode();
         }
 
         /// <summary>
@@ -63,14 +63,14 @@ namespace GLSetup
         /// </summary>
         public IEnvelope GridPopulationResult(int _Pageindex,int _pagesize, string FilterCode, string FilterDesc)
         {
-            IDBAnalysis2 Deleteanalysis2 = new GLDataLayer.Analysis2_DL();
-            return Deleteanalysis2.GridPopulationResult(_Pageindex, _pagesize, FilterCode, FilterDesc);
+            IDBAnalysis2 objDL = new GLDataLayer.Analysis2_DL();
+            return objDL.GridPopulationResult(_Pageindex, _pagesize, FilterCode, FilterDesc);
         }
 
         public int Insert(IEnvelope _envelope)
         {
-            IDBAnalysis2 Deleteanalysis2 = new GLDataLayer.Analysis2_DL();
-            return Deleteanalysis2.Create(_envelope);
+            IDBAnalysis2 objDL = new GLDataLayer.Analysis2_DL();
+            return objDL.Create(_envelope);
         }
 
         public int Remove(IEnvelope _envelope)

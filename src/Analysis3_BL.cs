@@ -18,8 +18,8 @@ namespace GLSetup
         }
         public int Edit(IEnvelope _envelope)
         {
-            IDBAnalysis3 Deleteanalysis3 = new GLDataLayer.Analysis3_DL();
-            return Deleteanalysis3.Update(_envelope);
+            IDBAnalysis3 objDL = new GLDataLayer.Analysis3_DL();
+            return objDL.Update(_envelope);
         }
 
         /// <summary>
@@ -33,14 +33,14 @@ namespace GLSetup
 
         public IEnvelope GetallAnalysis3()
         {
-            IDBAnalysis3 Deleteanalysis3 = new GLDataLayer.Analysis3_DL();
-            return Deleteanalysis3.GetallAnalysis3();
+            IDBAnalysis3 objDL = new GLDataLayer.Analysis3_DL();
+            return objDL.GetallAnalysis3();
         }
 
         public IEnvelope GetAnaly3ByCode(string analy3_code)
         {
-            IDBAnalysis3 Deleteanalysis3 = new GLDataLayer.Analysis3_DL();
-            return Deleteanalysis3.GetAnaly3ByCode(analy3_code);
+            IDBAnalysis3 objDL = new GLDataLayer.Analysis3_DL();
+            return objDL.GetAnaly3ByCode(analy3_code);
         }
 
 
@@ -54,8 +54,8 @@ namespace GLSetup
         /// </summary>
         public string GetMaxCode()
         {
-            IDBAnalysis3 Deleteanalysis3 = new GLDataLayer.Analysis3_DL();
-            return Deleteanalysis3.GetMaxCode();
+            IDBAnalysis3 objDL = new GLDataLayer.Analysis3_DL();
+            return objDL.GetMaxCode();
         }
 
         /// <summary>
@@ -63,14 +63,14 @@ namespace GLSetup
         /// </summary>
         public IEnvelope GridPopulationResult(int _Pageindex,int _pagesize, string FilterCode, string FilterDesc)
         {
-            IDBAnalysis3 Deleteanalysis3 = new GLDataLayer.Analysis3_DL();
-            return Deleteanalysis3.GridPopulationResult(_Pageindex, _pagesize, FilterCode, FilterDesc);
+            IDBAnalysis3 objDL = new GLDataLayer.Analysis3_DL();
+            return objDL.GridPopulationResult(_Pageindex, _pagesize, FilterCode, FilterDesc);
         }
 
         public int Insert(IEnvelope _envelope)
         {
-            IDBAnalysis3 Deleteanalysis3 = new GLDataLayer.Analysis3_DL();
-            return Deleteanalysis3.Create(_envelope);
+            IDBAnalysis3 objDL = new GLDataLayer.Analysis3_DL();
+            return objDL.Create(_envelope);
         }
 
         public int Remove(IEnvelope _envelope)

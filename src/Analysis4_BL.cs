@@ -18,8 +18,8 @@ namespace GLSetup
         }
         public int Edit(IEnvelope _envelope)
         {
-            IDBAnalysis4 Deleteanalysis4 = new GLDataLayer.Analysis4_DL();
-            return Deleteanalysis4.Update(_envelope);
+            IDBAnalysis4 objDL = new GLDataLayer.Analysis4_DL();
+            return objDL.Update(_envelope);
         }
 
         /// <summary>
@@ -33,14 +33,14 @@ namespace GLSetup
 
         public IEnvelope GetallAnalysis4()
         {
-            IDBAnalysis4 Deleteanalysis4 = new GLDataLayer.Analysis4_DL();
-            return Deleteanalysis4.GetallAnalysis4();
+            IDBAnalysis4 objDL = new GLDataLayer.Analysis4_DL();
+            return objDL.GetallAnalysis4();
         }
 
         public IEnvelope GetAnaly4ByCode(string analy4_code)
         {
-            IDBAnalysis4 Deleteanalysis4 = new GLDataLayer.Analysis4_DL();
-            return Deleteanalysis4.GetAnaly4ByCode(analy4_code);
+            IDBAnalysis4 objDL = new GLDataLayer.Analysis4_DL();
+            return objDL.GetAnaly4ByCode(analy4_code);
         }
 
         public IEnvelope GetByID(IEnvelope _envelope)
@@ -53,8 +53,8 @@ namespace GLSetup
         /// </summary>
         public string GetMaxCode()
         {
-            IDBAnalysis4 Deleteanalysis4 = new GLDataLayer.Analysis4_DL();
-            return Deleteanalysis4.GetMaxCode();
+            IDBAnalysis4 objDL = new GLDataLayer.Analysis4_DL();
+            return objDL.GetMaxCode();
         }
 
         /// <summary>
@@ -62,14 +62,14 @@ namespace GLSetup
         /// </summary>
         public IEnvelope GridPopulationResult(int _Pageindex,int _pagesize, string FilterCode, string FilterDesc)
         {
-            IDBAnalysis4 Deleteanalysis4 = new GLDataLayer.Analysis4_DL();
-            return Deleteanalysis4.GridPopulationResult(_Pageindex, _pagesize, FilterCode, FilterDesc);
+            IDBAnalysis4 objDL = new GLDataLayer.Analysis4_DL();
+            return objDL.GridPopulationResult(_Pageindex, _pagesize, FilterCode, FilterDesc);
         }
 
         public int Insert(IEnvelope _envelope)
         {
-            IDBAnalysis4 Deleteanalysis4 = new GLDataLayer.Analysis4_DL();
-            return Deleteanalysis4.Create(_envelope);
+            IDBAnalysis4 objDL = new GLDataLayer.Analysis4_DL();
+            return objDL.Create(_envelope);
         }
 
         public int Remove(IEnvelope _envelope)

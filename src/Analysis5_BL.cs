@@ -19,8 +19,8 @@ namespace GLSetup
         }
         public int Edit(IEnvelope _envelope)
         {
-            IDBAnalysis5 Deleteanalysis5 = new GLDataLayer.Analysis5_DL();
-            return Deleteanalysis5.Update(_envelope);
+            IDBAnalysis5 objDL = new GLDataLayer.Analysis5_DL();
+            return objDL.Update(_envelope);
         }
 
         /// <summary>
@@ -34,14 +34,14 @@ namespace GLSetup
 
         public IEnvelope GetallAnalysis5()
         {
-            IDBAnalysis5 Deleteanalysis5 = new GLDataLayer.Analysis5_DL();
-            return Deleteanalysis5.GetallAnalysis5();
+            IDBAnalysis5 objDL = new GLDataLayer.Analysis5_DL();
+            return objDL.GetallAnalysis5();
         }
 
         public IEnvelope GetAnaly5ByCode(string analy5_code)
         {
-            IDBAnalysis5 Deleteanalysis5 = new GLDataLayer.Analysis5_DL();
-            return Deleteanalysis5.GetAnaly5ByCode(analy5_code);
+            IDBAnalysis5 objDL = new GLDataLayer.Analysis5_DL();
+            return objDL.GetAnaly5ByCode(analy5_code);
         }
 
         public IEnvelope GetByID(IEnvelope _envelope)
@@ -54,8 +54,8 @@ namespace GLSetup
         /// </summary>
         public string GetMaxCode()
         {
-            IDBAnalysis5 Deleteanalysis5 = new GLDataLayer.Analysis5_DL();
-            return Deleteanalysis5.GetMaxCode();
+            IDBAnalysis5 objDL = new GLDataLayer.Analysis5_DL();
+            return objDL.GetMaxCode();
         }
 
         /// <summary>
@@ -63,14 +63,14 @@ namespace GLSetup
         /// </summary>
         public IEnvelope GridPopulationResult(int _Pageindex,int _pagesize, string FilterCode, string FilterDesc)
         {
-            IDBAnalysis5 Deleteanalysis5 = new GLDataLayer.Analysis5_DL();
-            return Deleteanalysis5.GridPopulationResult(_Pageindex, _pagesize, FilterCode, FilterDesc);
+            IDBAnalysis5 objDL = new GLDataLayer.Analysis5_DL();
+            return objDL.GridPopulationResult(_Pageindex, _pagesize, FilterCode, FilterDesc);
         }
 
         public int Insert(IEnvelope _envelope)
         {
-            IDBAnalysis5 Deleteanalysis5 = new GLDataLayer.Analysis5_DL();
-            return Deleteanalysis5.Create(_envelope);
+            IDBAnalysis5 objDL = new GLDataLayer.Analysis5_DL();
+            return objDL.Create(_envelope);
         }
 
         public int Remove(IEnvelope _envelope)

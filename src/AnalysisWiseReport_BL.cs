@@ -17,8 +17,8 @@ namespace GLSetup
             object[] objListBal)
         {
 
-            IDBAnalysisWiseReport Deleteanalysisreport = new GLDataLayer.AnalysisWiseReport_DL();
-            return Deleteanalysisreport.GetAnalysisWise_report(SearchExpression, objList, SearchExpressionBal, objListBal);
+            IDBAnalysisWiseReport objDL = new GLDataLayer.AnalysisWiseReport_DL();
+            return objDL.GetAnalysisWise_report(SearchExpression, objList, SearchExpressionBal, objListBal);
         }
     }
 }

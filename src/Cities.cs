@@ -72,13 +72,13 @@ namespace GLSetup
         /// </summary>
         public string GetNextCodeForCity()
         {
-            iSherp_Core.GL.IDBCities Fz = new GLDataLayer.Cities();
-            return Fz.SelectNextCodeForCity();
+            iSherp_Core.GL.IDBCities Ctr = new GLDataLayer.Cities();
+            return Ctr.SelectNextCodeForCity();
         }
         public int DeleteByCode(string Code)
         {
-            iSherp_Core.GL.IDBCities Fz = new GLDataLayer.Cities();
-            return Fz.DeleteByCode(Code);
+            iSherp_Core.GL.IDBCities Ctr = new GLDataLayer.Cities();
+            return Ctr.DeleteByCode(Code);
         }
     }
 }

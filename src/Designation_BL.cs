@@ -28,8 +28,8 @@ namespace GLSetup
         }
         public iSherp_Core.IEnvelope GetallDesginations()
         {
-            iSherp_Core.GL.IDBDesignation Dept = new GLDataLayer.Designation_DL();
-            return Dept.GetallDesginations();
+            iSherp_Core.GL.IDBDesignation Desg = new GLDataLayer.Designation_DL();
+            return Desg.GetallDesginations();
         }
 
         /// <summary>
@@ -64,8 +64,8 @@ namespace GLSetup
         /// </summary>
         public iSherp_Core.IEnvelope GridPopulationResult(int _Pageindex, int _pagesize, string FilterCode, string FilterDesc)
         {
-            iSherp_Core.GL.IDBDesignation Dept = new GLDataLayer.Designation_DL();
-            return Dept.GridPopulationResult(_Pageindex, _pagesize, FilterCode, FilterDesc);
+            iSherp_Core.GL.IDBDesignation Desg = new GLDataLayer.Designation_DL();
+            return Desg.GridPopulationResult(_Pageindex, _pagesize, FilterCode, FilterDesc);
         }
         public int Insert(iSherp_Core.IEnvelope _envelope)
         {

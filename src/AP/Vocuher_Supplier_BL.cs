@@ -152,14 +152,14 @@ namespace GLSetup.AP
         /// </summary>
         public IEnvelope GET_DOC_MST(string doctype, string code, string customer)
         {
-            IDBVoucher idbcoa = new VocuherSupplier_DL();
-            return idbcoa.GET_DOC_MST(doctype, code, customer);
+            IDBVoucher theData = new VocuherSupplier_DL();
+            return theData.GET_DOC_MST(doctype, code, customer);
         }
 
         public IEnvelope GET_DOC_DTL(string code, string customer)
         {
-            IDBVoucher idbcoa = new VocuherSupplier_DL();
-            return idbcoa.GET_DOC_DTL(code, customer);
+            IDBVoucher theData = new VocuherSupplier_DL();
+            return theData.GET_DOC_DTL(code, customer);
         }
 
         /// <summary>
@@ -168,8 +168,8 @@ namespace GLSetup.AP
         /// </summary>
         public int Delete_MST(IEnvelope _envelope)
         {
-            IDBVoucher idbcoa = new VocuherSupplier_DL();
-            return idbcoa.Delete_MST(_envelope);
+            IDBVoucher theData = new VocuherSupplier_DL();
+            return theData.Delete_MST(_envelope);
         }
 
         /// <summary>

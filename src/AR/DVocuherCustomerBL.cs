@@ -97,14 +97,14 @@ namespace GLSetup.AR
         /// </summary>
         public string Gen_no_Validation_C(string is_InitialOnPer, string dnm_no)
         {
-            IDBDVocuherCustomer _idbdsuppvoucher = new DVocuherCustomerDL();
-            return _idbdsuppvoucher.Gen_no_Validation_C(is_InitialOnPer, dnm_no);
+            IDBDVocuherCustomer _idbdvocuhercustomer = new DVocuherCustomerDL();
+            return _idbdvocuhercustomer.Gen_no_Validation_C(is_InitialOnPer, dnm_no);
         }
 
         public string Gen_no_Validation_D(string is_InitialOnPer, string dnm_no)
         {
-            IDBDVocuherCustomer _idbdsuppvoucher = new DVocuherCustomerDL();
-            return _idbdsuppvoucher.Gen_no_Validation_D(is_InitialOnPer, dnm_no);
+            IDBDVocuherCustomer _idbdvocuhercustomer = new DVocuherCustomerDL();
+            return _idbdvocuhercustomer.Gen_no_Validation_D(is_InitialOnPer, dnm_no);
         }
 
         
@@ -115,8 +115,8 @@ namespace GLSetup.AR
         /// </summary>
         public string Gen_no_C(string doc_type, string PREFIX, string is_InitialOnPer, int maskinglength)
         {
-            IDBDVocuherCustomer _idbdsuppvoucher = new DVocuherCustomerDL();
-            return _idbdsuppvoucher.Gen_no_C(doc_type, PREFIX, is_InitialOnPer, maskinglength);
+            IDBDVocuherCustomer _idbdvocuhercustomer = new DVocuherCustomerDL();
+            return _idbdvocuhercustomer.Gen_no_C(doc_type, PREFIX, is_InitialOnPer, maskinglength);
         }
 
 
@@ -125,8 +125,8 @@ namespace GLSetup.AR
         /// </summary>
         public string Gen_no_D(string doc_type, string PREFIX, string is_InitialOnPer, int maskinglength)
         {
-            IDBDVocuherCustomer _idbdsuppvoucher = new DVocuherCustomerDL();
-            return _idbdsuppvoucher.Gen_no_D(doc_type, PREFIX, is_InitialOnPer, maskinglength);
+            IDBDVocuherCustomer _idbdvocuhercustomer = new DVocuherCustomerDL();
+            return _idbdvocuhercustomer.Gen_no_D(doc_type, PREFIX, is_InitialOnPer, maskinglength);
         }
 
         

@@ -16,8 +16,8 @@ namespace GLSetup.Reports.Main_Reports
 
         public IEnvelope RptPeriodEnd(string user, string RptFooter, string year)
         {
-            IDBPeriodEnd Ledger = new global::GLDataLayer.Reports.Main_Reports.PeriodEnd();
-            return Ledger.RptPeriodEnd
+            IDBPeriodEnd periodend = new global::GLDataLayer.Reports.Main_Reports.PeriodEnd();
+            return periodend.RptPeriodEnd
                 (
                  user,
                  RptFooter,

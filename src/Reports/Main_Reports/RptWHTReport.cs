@@ -37,8 +37,8 @@ namespace GLSetup.Reports.Main_Reports
         /// </summary>
         public IEnvelope RptListofChallanDue(string SearchExpression, object[] objList)
         {
-            IDBRptWHTReport RStats = new GLDataLayer.Reports.Main_Reports.RptWHTReport();
-            return RStats.RptListofChallanDue(SearchExpression, objList);
+            IDBRptWHTReport RptWHTInfo = new GLDataLayer.Reports.Main_Reports.RptWHTReport();
+            return RptWHTInfo.RptListofChallanDue(SearchExpression, objList);
         }
         public int Create(IEnvelope _envelope)
         {

@@ -7,14 +7,14 @@ namespace GLSetup.Reports.Main_Reports
 {
     /// <summary>
     /// Serves the transaction listing and cost centre history reports. One data-layer instance,
-    /// held in COADL, is created per TransactionListing object and shared by all its calls.
+    /// held in TL, is created per TransactionListing object and shared by all its calls.
     /// </summary>
     public class TransactionListing : IBLTransactionListing, IBLOperations
     {
 
         #region IBLTransactionListing Members
 
-        IDBTransactionListing COADL = new GLDataLayer.Reports.Main_Reports.TransactionListing();
+        IDBTransactionListing TL = new GLDataLayer.Reports.Main_Reports.TransactionListing();
 
         #endregion
 
@@ -27,17 +27,17 @@ namespace GLSetup.Reports.Main_Reports
         /// </summary>
         public IEnvelope RptComparativeCostCentreHistoryWise(string SearchExpression, object[] objList, string ddlFrom, string ddlTo)
         {
-            return COADL.RptComparativeCostCentreHistoryWise(SearchExpression, objList, ddlFrom, ddlTo);
+            return TL.RptComparativeCostCentreHistoryWise(SearchExpression, objList, ddlFrom, ddlTo);
         }
 
         public IEnvelope RptCostCentreHistorySelection(string SearchExpression, object[] objList, string ddlFrom, string ddlTo)
         {
-            return COADL.RptCostCentreHistorySelection(SearchExpression, objList, ddlFrom, ddlTo);
+            return TL.RptCostCentreHistorySelection(SearchExpression, objList, ddlFrom, ddlTo);
         }
 
         public IEnvelope RptTransactionListing(string SearchExpression, object[] objList)
         {
-            return COADL.RptTransactionListing(SearchExpression, objList);
+            return TL.RptTransactionListing(SearchExpression, objList);
         }
 
         /// <summary>
@@ -45,7 +45,7 @@ namespace GLSetup.Reports.Main_Reports
         /// </summary>
         public IEnvelope RptTransactionListingSE()
         {
-            return COADL.RptTransactionListingSE();
+            return TL.RptTransactionListingSE();
         }
 
         #endregion

@@ -46,8 +46,8 @@ namespace GLSetup.AP.Reports.MainReports
         /// </summary>
         public IEnvelope ListOfPostDatedCheques(string SearchExp, object[] ledObjList)
         {
-            IDBListOfPostDatedCheques theBL = new ListOfPostDatedCheques_DL();
-            return theBL.ListOfPostDatedCheques(SearchExp, ledObjList.ToArray());
+            IDBListOfPostDatedCheques theData = new ListOfPostDatedCheques_DL();
+            return theData.ListOfPostDatedCheques(SearchExp, ledObjList.ToArray());
         }
 
         public int Remove(IEnvelope _envelope)
