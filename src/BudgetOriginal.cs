@@ -54,7 +54,7 @@ namespace GLSetup
             return objDL.GetDataByCode(Code);
         }
 
-        #region IBLCalendar Members
+        #region IBLBudgetOriginal Members
 
 
         /// <summary>
@@ -104,13 +104,11 @@ namespace GLSetup
              return objDL.LastBudgetRetrivalAccWiseO(_dsDet, period, month, preyear);
          }
 
-         #region NEW ADDED
          public IEnvelope LastBudgetRetrivalAccWiseR(DataSet _dsDet, string period, int month, int preyear)
          {
              IDBBudgetOriginal objDL = new GLDataLayer.BudgetOriginal();
              return objDL.LastBudgetRetrivalAccWiseR(_dsDet, period, month, preyear);
          }
-         #endregion
 
          /// <summary>
          /// Same as the account-wise lookup, but keyed by cost centre.
@@ -121,13 +119,11 @@ namespace GLSetup
              return objDL.LastBudgetRetrivalCCWiseO(_dsDet, period, month, preyear);
          }
 
-         #region NEW ADDED
          public IEnvelope LastBudgetRetrivalCCWiseR(DataSet _dsDet, string period, int month, int preyear)
          {
              IDBBudgetOriginal objDL = new GLDataLayer.BudgetOriginal();
              return objDL.LastBudgetRetrivalCCWiseR(_dsDet, period, month, preyear);
          }
-         #endregion
 
 
          /// <summary>
@@ -148,7 +144,6 @@ namespace GLSetup
              return objDL.LastBudgetRetrivalBothO(_dsDet, period, month, preyear, acccode, costcentrecode);
          }
 
-        #region NEW ADDED
          public IEnvelope GetAccCostBothWiseBudgetR(DataSet _dsDet, string period, int month, int preyear)
          {
              IDBBudgetOriginal objDL = new GLDataLayer.BudgetOriginal();
@@ -160,7 +155,6 @@ namespace GLSetup
              IDBBudgetOriginal objDL = new GLDataLayer.BudgetOriginal();
              return objDL.LastBudgetRetrivalBothR(_dsDet, period, month, preyear, acccode, costcentrecode);
          }
-         #endregion
 
         /// <summary>
         /// Copies budget lines held in _dsDet into the given company, year and budget type, under

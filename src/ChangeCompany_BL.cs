@@ -12,7 +12,7 @@ namespace GLSetup
     /// </summary>
     public class ChangeCompany_BL : IBLChangeCompany, IBLOperations
     {
-        #region IBLLocationCode Members
+        #region IBLChangeCompany Members
 
         public IEnvelope GetData(IEnvelope _envelope)
         {
