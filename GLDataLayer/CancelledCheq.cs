@@ -16,7 +16,7 @@ namespace GLDataLayer
         public IEnvelope RptGetCheq(string SearchExpression, object[] objList, string CBapp)
         {
             Report r = new Report();
-            return Cheques(r, "IS NOT NULL", "CHQ_APP_CODE = " + r.P(CBapp), SearchExpression, objList);
+            return Cheques(r, "IS NOT NULL", "CHQ_APP_CODE = " + r.Param(CBapp), SearchExpression, objList);
         }
 
         static IEnvelope Cheques(Report r, string status, string where, string exp, object[] list)

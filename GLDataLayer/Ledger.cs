@@ -20,12 +20,12 @@ namespace GLDataLayer
         /// <summary>Lines with their voucher's header.</summary>
         internal const string Lines = "GL_VCHRDETAIL JOIN GL_VCHRMASTER ON " + On;
 
-        static readonly string[] Parts = { "CO_CODE", "YEAR", "PER", "VCHR_TYPE", "NO", "SITE_CODE" };
+        static readonly string[] KeyColumns = { "CO_CODE", "YEAR", "PER", "VCHR_TYPE", "NO", "SITE_CODE" };
 
         /// <summary>The first n key columns of prefix p (company, year, period, type, number, site) equal @0, @1, ….</summary>
         internal static string Where(string p, int n)
         {
-            return " WHERE " + string.Join(" AND ", Parts.Take(n).Select((c, i) => p + "_" + c + " = @" + i));
+            return " WHERE " + string.Join(" AND ", KeyColumns.Take(n).Select((c, i) => p + "_" + c + " = @" + i));
         }
 
         /// <summary>The rows of table (prefix p) that the first key values select, in the order written.</summary>

@@ -37,7 +37,7 @@ namespace GLDataLayer
         static IEnvelope TrialBalance(Report r, string key, string title, string exp, object[] list, string rbTrialBal, string rbPeriod, string opnExp,
             object[] opnList, int currentPer, string year)
         {
-            string main = r.Cond(exp, list) + " AND VD_YEAR = " + r.P(year) + " AND VD_PER " + (rbPeriod == "P" ? "= " : "<= ") + r.P(currentPer);
+            string main = r.Cond(exp, list) + " AND VD_YEAR = " + r.Param(year) + " AND VD_PER " + (rbPeriod == "P" ? "= " : "<= ") + r.Param(currentPer);
             return r.Balances(key, title, main, r.Cond(opnExp, opnList), rbTrialBal == "A" ? " HAVING DEBIT <> 0 OR CREDIT <> 0" : "");
         }
     }

@@ -61,11 +61,11 @@ namespace GLDataLayer.Processes
             return EditAllVoucherType(oldaccount, newaccount, fromdt, todt, str, company);
         }
 
-        /// <summary>Replaces (or, with no column, counts) oldaccount on company's lines of vouchers dated fromdt to todt, of the types str.</summary>
-        static int All(string column, string oldaccount, string newaccount, DateTime fromdt, DateTime todt, List<string> str, string company)
+        /// <summary>Replaces (or, with no column, counts) oldaccount on company's lines of vouchers dated fromdt to todt, of the voucher types in types.</summary>
+        static int All(string column, string oldaccount, string newaccount, DateTime fromdt, DateTime todt, List<string> types, string company)
         {
             return Replace_CostCentre.Replace(column, newaccount, company, "VD_ACC_CODE = @0 AND date(VM_DT) BETWEEN date(@1) AND date(@2) AND VM_VCHR_TYPE IN ("
-                + string.Join(", ", str.Select((s, i) => "@" + (i + 3))) + ")", new object[] { oldaccount, fromdt, todt }.Concat(str));
+                + string.Join(", ", types.Select((s, i) => "@" + (i + 3))) + ")", new object[] { oldaccount, fromdt, todt }.Concat(types));
         }
     }
 }

@@ -20,10 +20,10 @@ namespace GLDataLayer.Reports
 
         public Report()
         {
-            Co = P(UXUtilities.CompanyCode);
+            Co = Param(UXUtilities.CompanyCode);
         }
 
-        public string P(object value)
+        public string Param(object value)
         {
             args.Add(value);
             return "@" + (args.Count - 1);

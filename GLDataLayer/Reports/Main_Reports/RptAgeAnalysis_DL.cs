@@ -14,7 +14,7 @@ namespace GLDataLayer.Reports.Main_Reports
         public IEnvelope AgeAnalysisMonthWise(string SearchExp, object[] ledObjList, string Curr_year, string OpnSearchExpression, object[] OpnledObjList)
         {
             Report r = new Report();
-            string main = r.Cond(SearchExp, ledObjList) + " AND VD_YEAR = " + r.P(Curr_year);
+            string main = r.Cond(SearchExp, ledObjList) + " AND VD_YEAR = " + r.Param(Curr_year);
             return r.Query("GL_VCHRDETAIL", "SELECT VD_ACC_CODE, " + r.AccTitle + ", TOTAL(CASE WHEN OPN THEN VD_DEBIT - VD_CREDIT END) AS OPENING"
                 + string.Concat(Enumerable.Range(1, 12).Select(p => ", TOTAL(CASE WHEN OPN = 0 AND VD_PER = " + p + " THEN VD_DEBIT - VD_CREDIT END) AS PER" + p))
                 + ", TOTAL(VD_DEBIT - VD_CREDIT) AS BALANCE FROM " + r.Both(main, r.Cond(OpnSearchExpression, OpnledObjList))

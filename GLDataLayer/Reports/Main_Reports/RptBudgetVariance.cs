@@ -26,7 +26,7 @@ namespace GLDataLayer.Reports.Main_Reports
                 + "TOTAL(BUDGET) - TOTAL(ACTUAL) AS VARIANCE FROM (SELECT " + Cols("VD_") + ", VD_YEAR AS YEAR, VD_PER AS PER, 0 AS BUDGET, "
                 + "VD_DEBIT - VD_CREDIT AS ACTUAL FROM " + r.Ledger + " WHERE " + r.Cond(VchrExpression, VchrobjList) + " UNION ALL SELECT " + Cols("BG_")
                 + ", BG_YEAR, BG_PER, BG_AMOUNT, 0 FROM (SELECT * FROM GL_BUDGET WHERE BG_CO_CODE = " + r.Co + ") WHERE " + r.Cond(SearchExpression, objList)
-                + ") WHERE ACC_CODE BETWEEN " + r.P(FromCOA) + " AND " + r.P(ToCOA) + " AND " + r.Cond(PeriodExpression, PerobjList)
+                + ") WHERE ACC_CODE BETWEEN " + r.Param(FromCOA) + " AND " + r.Param(ToCOA) + " AND " + r.Cond(PeriodExpression, PerobjList)
                 + (by == "" ? "" : " GROUP BY " + by) + (Activityonly ? " HAVING TOTAL(ACTUAL) <> 0" : "") + (by == "" ? "" : " ORDER BY " + by));
         }
 

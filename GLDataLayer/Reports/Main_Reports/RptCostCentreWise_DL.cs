@@ -16,15 +16,15 @@ namespace GLDataLayer.Reports.Main_Reports
             string OpnSearchExpression, object[] OpnledObjList)
         {
             Report r = new Report();
-            string year = r.P(UXUtilities.Curr_Year), per = r.P(UXUtilities.Curr_Per), amount = " THEN VD_DEBIT - VD_CREDIT END AS ";
+            string year = r.Param(UXUtilities.Curr_Year), per = r.Param(UXUtilities.Curr_Per), amount = " THEN VD_DEBIT - VD_CREDIT END AS ";
             string lastYear = "(SELECT MAX(CAL_CODE) FROM GL_CALENDAR WHERE CAL_CO_CODE = " + r.Co + " AND CAL_CODE < " + year + ")";
             string lines = "SELECT VD_CC_CODE, VD_ACC_CODE, CASE WHEN OPN" + amount + "OPENING, "
                 + "CASE WHEN OPN = 0 AND VD_YEAR = " + year + " AND VD_PER = " + per + amount + "ACTUAL, "
-                + "CASE WHEN OPN = 0 AND " + r.P(ShwUptoMnth) + " AND VD_YEAR = " + year + " AND VD_PER <= " + per + amount + "UPTO, "
-                + "CASE WHEN OPN = 0 AND " + r.P(ShwLstYr) + " AND VD_YEAR = " + lastYear + " AND VD_PER = " + per + amount + "LAST_YEAR, NULL AS BUDGET "
+                + "CASE WHEN OPN = 0 AND " + r.Param(ShwUptoMnth) + " AND VD_YEAR = " + year + " AND VD_PER <= " + per + amount + "UPTO, "
+                + "CASE WHEN OPN = 0 AND " + r.Param(ShwLstYr) + " AND VD_YEAR = " + lastYear + " AND VD_PER = " + per + amount + "LAST_YEAR, NULL AS BUDGET "
                 + "FROM " + r.Both(r.Cond(SearchExp, ledObjList), r.Cond(OpnSearchExpression, OpnledObjList));
             string budget = "SELECT BG_CC_CODE, BG_ACC_CODE, NULL, NULL, NULL, NULL, BG_AMOUNT FROM (SELECT * FROM GL_BUDGET WHERE BG_CO_CODE = " + r.Co
-                + " AND BG_TYPE = " + r.P(BtnBgt) + " AND BG_YEAR = " + year + " AND BG_PER = " + per + ") WHERE " + r.Cond(BgtExp, Bgtlist);
+                + " AND BG_TYPE = " + r.Param(BtnBgt) + " AND BG_YEAR = " + year + " AND BG_PER = " + per + ") WHERE " + r.Cond(BgtExp, Bgtlist);
             return r.Query("GL_VCHRDETAIL", "SELECT VD_CC_CODE, " + r.Title("GL_COSTCENTER", "CC", "DESC", "VD_CC_CODE") + ", VD_ACC_CODE, " + r.AccTitle
                 + ", TOTAL(OPENING) AS OPENING, TOTAL(ACTUAL) AS ACTUAL, TOTAL(UPTO) AS UPTO, TOTAL(LAST_YEAR) AS LAST_YEAR, TOTAL(BUDGET) AS BUDGET FROM ("
                 + lines + " UNION ALL " + budget + ") GROUP BY VD_CC_CODE, VD_ACC_CODE ORDER BY VD_CC_CODE, VD_ACC_CODE");

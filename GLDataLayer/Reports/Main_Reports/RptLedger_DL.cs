@@ -31,7 +31,7 @@ namespace GLDataLayer.Reports.Main_Reports
             string opnExp, object[] opnList)
         {
             Report r = new Report();
-            string main = r.Cond(exp, list) + (period ? " AND VD_YEAR = " + r.P(year) : "");
+            string main = r.Cond(exp, list) + (period ? " AND VD_YEAR = " + r.Param(year) : "");
             return r.Lines(key, table == null ? null : r.Title(table, p, col, key), main, opening ? r.Cond(opnExp, opnList) : "0");
         }
     }

@@ -34,7 +34,7 @@ namespace GLDataLayer.Reports.Main_Reports
             Report r = new Report();
             return r.Query("GL_CHQWHT", "SELECT strftime('%Y-%m', CHQ_DT) AS CHQ_MONTH, CQW_WHT_CODE, WT_DESC, PS_SECTION, COUNT(*) AS CQW_COUNT, "
                 + "TOTAL(CQW_TAXABLE_AMT) AS CQW_TAXABLE_AMT, TOTAL(CQW_AMOUNT) AS CQW_AMOUNT FROM " + ApReport.Wht + " WHERE EXISTS (SELECT 1 FROM GL_CHEQUE WHERE "
-                + ApReport.Same("CHQ_", "CQW_", "CO_CODE", "YEAR", "BANK_CODE", "VCHR_TYPE", "NO") + " AND CHQ_APP_CODE = " + r.P(app) + ") AND "
+                + ApReport.Same("CHQ_", "CQW_", "CO_CODE", "YEAR", "BANK_CODE", "VCHR_TYPE", "NO") + " AND CHQ_APP_CODE = " + r.Param(app) + ") AND "
                 + r.Cond(exp, list) + " GROUP BY CHQ_MONTH, CQW_WHT_CODE ORDER BY CHQ_MONTH, CQW_WHT_CODE");
         }
 

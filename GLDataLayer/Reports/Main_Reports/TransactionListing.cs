@@ -24,7 +24,7 @@ namespace GLDataLayer.Reports.Main_Reports
 
         static string Periods(Report r, string exp, object[] list, string from, string to)
         {
-            return r.Cond(exp, list) + " AND VD_PER BETWEEN CAST(" + r.P(from) + " AS NUMERIC) AND CAST(" + r.P(to) + " AS NUMERIC)";
+            return r.Cond(exp, list) + " AND VD_PER BETWEEN CAST(" + r.Param(from) + " AS NUMERIC) AND CAST(" + r.Param(to) + " AS NUMERIC)";
         }
 
         public IEnvelope RptTransactionListing(string SearchExpression, object[] objList)

@@ -18,7 +18,7 @@ namespace GLDataLayer.Reports.Main_Reports
 
         string Of(Report r)
         {
-            return "PS_SECTION IN (" + string.Join(", ", sections.Select(s => r.P(s))) + ")";
+            return "PS_SECTION IN (" + string.Join(", ", sections.Select(s => r.Param(s))) + ")";
         }
 
         /// <summary>The deductions that both pairs pick; those of no tax only when includeZero.</summary>
@@ -26,7 +26,7 @@ namespace GLDataLayer.Reports.Main_Reports
         {
             Report r = new Report();
             return r.Query("GL_CHQWHT", "SELECT * FROM " + ApReport.Wht + " WHERE " + Of(r) + " AND " + r.Cond(exp, list) + " AND " + r.Cond(whtExp, whtList)
-                + " AND (" + r.P(includeZero) + " OR CQW_AMOUNT <> 0) ORDER BY CHQ_DT, CQW_SUPP_CODE");
+                + " AND (" + r.Param(includeZero) + " OR CQW_AMOUNT <> 0) ORDER BY CHQ_DT, CQW_SUPP_CODE");
         }
 
         /// <summary>Per year, party and tax, the taxable amount and the tax of the deductions picked.</summary>
